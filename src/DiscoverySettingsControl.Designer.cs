@@ -374,7 +374,7 @@ namespace Quest.ServerDiscovery.UI
             this.helpTopicProvider.SetHelpFile(this.loginsControlSql, "");
             this.helpTopicProvider.SetHelpTopic(this.loginsControlSql, "");
             resources.ApplyResources(this.loginsControlSql, "loginsControlSql");
-            this.loginsControlSql.LoginType = Quest.ServerDiscovery.Engine.Configuration.Logins.LoginType.SQL;
+            this.loginsControlSql.LoginType = Quest.ServerDiscovery.Engine.Configuration.Logins.LoginType.Sql;
             this.loginsControlSql.Name = "loginsControlSql";
             this.loginsControlSql.UseAdditionalCredentials = true;
             this.loginsControlSql.UseCurrentCredentials = true;
@@ -386,7 +386,7 @@ namespace Quest.ServerDiscovery.UI
             this.helpTopicProvider.SetHelpFile(this.loginsControlWin, "");
             this.helpTopicProvider.SetHelpTopic(this.loginsControlWin, "");
             resources.ApplyResources(this.loginsControlWin, "loginsControlWin");
-            this.loginsControlWin.LoginType = Quest.ServerDiscovery.Engine.Configuration.Logins.LoginType.WINDOWS;
+            this.loginsControlWin.LoginType = Quest.ServerDiscovery.Engine.Configuration.Logins.LoginType.WindowsLogin;
             this.loginsControlWin.Name = "loginsControlWin";
             this.loginsControlWin.UseAdditionalCredentials = true;
             this.loginsControlWin.UseCurrentCredentials = true;

@@ -123,7 +123,7 @@ namespace Quest.ServerDiscovery.UI.DiscoveryWizard
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.cbUseDomainDiscovery = new DevExpress.XtraEditors.CheckEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.domainPanel = new Quest.ServerDiscovery.UI.DiscoveryWizard.DomainPanel();
+            this.domainPanel = new Quest.ServerDiscovery.UI.DomainPanel();
             ((System.ComponentModel.ISupportInitialize)(this.groupMethods)).BeginInit();
             this.groupMethods.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_chkADSearch.Properties)).BeginInit();

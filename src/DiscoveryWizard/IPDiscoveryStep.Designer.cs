@@ -39,7 +39,7 @@ namespace Quest.ServerDiscovery.UI.DiscoveryWizard
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.ipListPanel = new Quest.ServerDiscovery.UI.DiscoveryWizard.IpListPanel();
+            this.ipListPanel = new Quest.ServerDiscovery.UI.IpListPanel();
             ((System.ComponentModel.ISupportInitialize)(this.cbUseIPDiscovery.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupMethods)).BeginInit();
             this.groupMethods.SuspendLayout();

@@ -21,7 +21,7 @@ namespace Quest.ServerDiscovery.UI.DiscoveryWizard
         /// </summary>
         private void InitializeComponent()
         {
-            this.loginsControl = new Quest.ServerDiscovery.UI.DiscoveryWizard.LoginsControl();
+            this.loginsControl = new Quest.ServerDiscovery.UI.LoginsControl();
             this.SuspendLayout();
             // 
             // loginsControl
@@ -30,7 +30,7 @@ namespace Quest.ServerDiscovery.UI.DiscoveryWizard
             this.helpTopicProvider.SetHelpFile(this.loginsControl, "");
             this.helpTopicProvider.SetHelpTopic(this.loginsControl, "");
             this.loginsControl.Location = new System.Drawing.Point(9, 9);
-            this.loginsControl.LoginType = Quest.ServerDiscovery.Engine.Configuration.Logins.LoginType.SqlAuth;
+            this.loginsControl.LoginType = Quest.ServerDiscovery.Engine.Configuration.Logins.LoginType.WindowsLogin;
             this.loginsControl.Name = "loginsControl";
             this.loginsControl.Size = new System.Drawing.Size(572, 302);
             this.loginsControl.TabIndex = 3;
