@@ -67,5 +67,6 @@ namespace Quest.ServerDiscovery.Engine
         public static string VulnerabilityCheck { get { return ResourceManager.GetString("VulnerabilityCheck"); } }
         public static string VulnerabilityCheckResult { get { return ResourceManager.GetString("VulnerabilityCheckResult"); } }
         public static string EmptyLoginName { get { return ResourceManager.GetString("EmptyLoginName"); } }
+        public static string Status { get { return ResourceManager.GetString("Status"); } }
     }
 }

@@ -1683,8 +1683,8 @@ namespace Quest.ServerDiscovery.UI
         {
             if (e.Column == m_colIPAddress)
             {
-                byte[] address1bytes = e.Value1 == null ? new byte[1] : ((IPAddress)e.Value1).GetAddressBytes();
-                byte[] address2bytes = e.Value2 == null ? new byte[1] : ((IPAddress)e.Value2).GetAddressBytes();
+                byte[] address1bytes = e.Value1 == null ? new byte[1] : ((System.Net.IPAddress)e.Value1).GetAddressBytes();
+                byte[] address2bytes = e.Value2 == null ? new byte[1] : ((System.Net.IPAddress)e.Value2).GetAddressBytes();
 
                 e.Result = 0;
                 // Shorter byte arrays are padded with zeros, so an IPv4 address (4 bytes) can be

@@ -22,7 +22,7 @@ namespace Quest.Toad.Util
     }
 }
 
-namespace Quest.Toad
+namespace Quest.Toad.Controls
 {
     /// <summary>The host's shared image list, with the images its plug-ins ask for by key.</summary>
     public class GlobalComponent
@@ -71,6 +71,7 @@ namespace Quest.Toad.Gui
     public class BaseDialogForm : Form
     {
         protected GlobalImageListManager globalImageListManager = new GlobalImageListManager();
+        protected Quest.Toad.Controls.HelpTopicProvider helpTopicProvider = new Quest.Toad.Controls.HelpTopicProvider();
         protected ToolTip toolTip = new ToolTip();
 
         public BaseDialogForm()
