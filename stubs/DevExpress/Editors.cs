@@ -315,8 +315,11 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.CheckStyle == CheckStyles.Radio)
             {
-                if (!Checked) Checked = true;
+                // A radio is checked by a click and never unchecked by one.
+                AutoCheck = false;
+                Checked = true;
                 base.OnClick(e);
+                AutoCheck = true;
                 return;
             }
             base.OnClick(e);
@@ -443,9 +446,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list of CheckedListBoxItems; ToggleItem changes a check unless ItemChecking cancels it.</summary>
-    public class CheckedListBoxControl : ListBox
+    public class CheckedListBoxControl : ListBox, ISupportInitialize
     {
         private BorderStyles m_borderStyle;
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public CheckedListBoxControl()
         {

@@ -40,12 +40,15 @@ namespace Quest.Toad.Controls
         private readonly Panel m_panel = new Panel { BorderStyle = BorderStyle.FixedSingle, BackColor = SystemColors.Control };
         private readonly Label m_caption = new Label { Dock = DockStyle.Top, Height = 24, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(Control.DefaultFont, FontStyle.Bold), BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
 
+        private readonly Size m_clientSize;
+
         public class CloseEventArgs : CancelEventArgs { }
 
         public Slider(Control parent, Control clientControl)
         {
             m_parent = parent;
             ClientControl = clientControl;
+            m_clientSize = clientControl.Size;
             clientControl.Dock = DockStyle.Fill;
             m_panel.Controls.Add(clientControl);
             m_panel.Controls.Add(m_caption);
@@ -61,7 +64,7 @@ namespace Quest.Toad.Controls
         /// <summary>Shows the client control centred at the top of the parent, at its own size.</summary>
         public void Open()
         {
-            Size size = ClientControl.Size;
+            Size size = m_clientSize;
             m_panel.Size = new Size(Math.Min(size.Width + 2, m_parent.ClientSize.Width), Math.Min(size.Height + m_caption.Height + 2, Math.Max(m_parent.ClientSize.Height, 100)));
             m_panel.Location = new Point(Math.Max(0, (m_parent.ClientSize.Width - m_panel.Width) / 2), 0);
             m_panel.Anchor = AnchorStyles.Top;
@@ -159,7 +162,8 @@ namespace Quest.Toad.Controls.Wizard
     /// </summary>
     public class Wizard : Panel
     {
-        private readonly Panel m_header = new Panel { Dock = DockStyle.Top, Height = 60, BackColor = SystemColors.Window };
+        // The header lies over the top 60 pixels of each page, which its pages leave free.
+        private readonly Panel m_header = new Panel { Height = 60, Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right, BackColor = SystemColors.Window };
         private readonly Label m_title = new Label { Location = new Point(12, 8), AutoSize = true, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
         private readonly Label m_description = new Label { Location = new Point(24, 30), AutoSize = true };
         private readonly Panel m_buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
@@ -204,6 +208,7 @@ namespace Quest.Toad.Controls.Wizard
             {
                 Controls.Add(m_buttons);
                 Controls.Add(m_header);
+                m_header.Width = Width;
             }
             if (m_page == null && Pages.Count > 0)
                 show(Pages[Math.Min(StartPageIndex, Pages.Count - 1)], true);
@@ -214,6 +219,7 @@ namespace Quest.Toad.Controls.Wizard
             foreach (WizardPage p in Pages) p.Visible = p == page;
             m_page = page;
             page.BringToFront();
+            m_header.BringToFront();
             m_title.Text = page.PageTitle;
             m_description.Text = page.Description;
             int index = Pages.IndexOf(page);
