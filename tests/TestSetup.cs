@@ -1,6 +1,9 @@
 using System.IO;
 using Quest.ServerDiscovery.Engine.Configuration;
 
+// The tests share the user's settings (DiscoveryOptions.Instance), so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Quest.ServerDiscovery.Tests
 {
     internal static class TestSetup
