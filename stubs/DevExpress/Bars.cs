@@ -192,6 +192,9 @@ namespace DevExpress.XtraBars
     /// <summary>The strip along one side of a form that holds the bars docked there.</summary>
     public class BarDockControl : Panel
     {
+        // Takes no room until a bar is built into it.
+        public BarDockControl() { Size = Size.Empty; }
+
         internal void Fit()
         {
             int height = 0;
