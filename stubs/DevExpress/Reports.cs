@@ -218,7 +218,10 @@ namespace DevExpress.XtraReports.UI
                             if (page != current) return;
                             var rect = new RectangleF((float)x, (float)y, (float)width, 16);
                             if (cell) g.DrawRectangle(Pens.Gray, rect.X, rect.Y, rect.Width, rect.Height);
-                            g.DrawString(text, b ? bold : regular, Brushes.Black, new RectangleF(rect.X + 2, rect.Y + 2, rect.Width - 4, rect.Height - 2), new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter });
+                            // Mono's printer surface drops text drawn into a rectangle or clip: trim it and draw at a point.
+                            string shown = text;
+                            while (shown.Length > 1 && g.MeasureString(shown, b ? bold : regular).Width > width - 4) shown = shown.Substring(0, shown.Length - 1);
+                            g.DrawString(shown, b ? bold : regular, Brushes.Black, rect.X + 2, rect.Y + 2);
                         });
                     current++;
                     e.HasMorePages = current < pageCount;
