@@ -221,6 +221,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool LineVisible { get { return m_lineVisible; } set { m_lineVisible = value; Invalidate(); } }
 
+        /// <summary>A label without text that shows its line is only that line.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return m_lineVisible && string.IsNullOrEmpty(Text) ? new Size(base.GetPreferredSize(proposedSize).Width, 2) : base.GetPreferredSize(proposedSize);
+        }
+
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return m_autoSizeMode; }
