@@ -21,6 +21,8 @@ namespace Quest.ServerDiscovery.Host
         [STAThread]
         public static void Main(string[] args)
         {
+            if (Environment.GetEnvironmentVariable("FONTCONFIG_FILE") == null)
+                Environment.SetEnvironmentVariable("FONTCONFIG_FILE", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fonts.conf"));
             Application.EnableVisualStyles();
             ServerInfo.DomainBrowser = new FileDomainBrowser(Environment.GetEnvironmentVariable("SERVERDISCOVERY_DOMAINS")
                 ?? Path.Combine(Path.GetDirectoryName(Path.GetFullPath(DiscoveryOptions.FilePath)), "domains.txt"));
