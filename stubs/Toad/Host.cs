@@ -81,6 +81,33 @@ namespace Quest.Toad.Gui
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
         }
+
+        // .NET closes a modal dialog after the Click handlers of the button that gave it its
+        // DialogResult, so a handler can set None to keep it open; Mono closes before them. The
+        // dialogs keep .NET's order: a close from a button waits until its handlers have run.
+        private bool m_setting, m_resultSet;
+
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set { m_resultSet = m_setting = true; try { base.DialogResult = value; } finally { m_setting = false; } }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            var button = (ActiveControl as Button) ?? (AcceptButton as Button);
+            DialogResult result = base.DialogResult;
+            if (!m_setting && Modal && button != null && result != DialogResult.None && button.DialogResult == result && Type.GetType("Mono.Runtime") != null)
+            {
+                e.Cancel = true;
+                m_resultSet = false;
+                EventHandler afterHandlers = null;
+                afterHandlers = (s, a) => { button.Click -= afterHandlers; if (!m_resultSet) DialogResult = result; };
+                button.Click += afterHandlers;
+                return;
+            }
+            base.OnFormClosing(e);
+        }
     }
 
     public class GlobalImageListManager
