@@ -59,7 +59,8 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, bool isChecked) { Value = value; CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
         public object Value { get; set; }
         public CheckState CheckState { get; set; }
-        public string Description { get { return m_description ?? (Value == null ? string.Empty : Value.ToString()); } set { m_description = value; } }
+        internal Control Owner { get; set; }
+        public string Description { get { return m_description ?? (Value == null ? string.Empty : Value.ToString()); } set { m_description = value; if (Owner != null) Owner.Invalidate(); } }
         public override string ToString() { return Description; }
     }
 
@@ -505,9 +506,15 @@ namespace DevExpress.XtraEditors
         public int Count { get { return m_owner.BaseItems.Count; } }
         public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)m_owner.BaseItems[index]; } }
         public void Clear() { m_owner.BaseItems.Clear(); }
-        public int Add(object value, bool isChecked) { return m_owner.BaseItems.Add(new CheckedListBoxItem(value, isChecked)); }
+        /// <summary>Adds an item; the first item of an empty list gets the focus, as in a DevExpress list.</summary>
+        public int Add(object value, bool isChecked)
+        {
+            int index = m_owner.BaseItems.Add(new CheckedListBoxItem(value, isChecked) { Owner = m_owner });
+            if (index == 0) m_owner.SelectedIndex = 0;
+            return index;
+        }
         public void RemoveAt(int index) { m_owner.BaseItems.RemoveAt(index); }
-        public void Insert(int index, CheckedListBoxItem item) { m_owner.BaseItems.Insert(index, item); }
+        public void Insert(int index, CheckedListBoxItem item) { item.Owner = m_owner; m_owner.BaseItems.Insert(index, item); }
         public IEnumerator GetEnumerator() { return m_owner.BaseItems.GetEnumerator(); }
     }
 }
