@@ -63,5 +63,207 @@ namespace Quest.ServerDiscovery.Tests
                 window.Dispose();
             }
         }
+        [Fact]
+        public void RediscoverAddsAnUnchangedRunAndACanceledChangeDiscoveryKeepsTheDocument()
+        {
+            using (SqlServerStandIn server = Server())
+            {
+                MainControl main = Ui.Window(server);
+                var document = Ui.Get<DiscoveryDocument>(main, "m_currentDocument");
+                Ui.Click(main, "barBtnRefresh");
+                Ui.Until(() => document.DiscoveryHistoryHeaders.Count == 2 && Rows(main).Single().Status == ServerStatusEnum.Unchanged);
+
+                DiscoveryOptions.Instance.ShowWelcomeWizardPage = false;
+                Ui.Click(main, "barBtnChangeDiscovery");
+                WizardControl control = Ui.All(main).OfType<WizardControl>().Single();
+                var wizard = Ui.Get<Wizard>(control, "wizard");
+                Assert.Same(Ui.Get<WizardPage>(control, "wpDomainDiscovery"), wizard.Page);
+                wizard.Cancel();
+                Ui.Until(() => !Ui.All(main).OfType<WizardControl>().Any());
+                Assert.Equal(2, document.DiscoveryHistoryHeaders.Count);
+                main.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheGridSortsAddressesAsNumbersFiltersByStatusGroupsAndFinds()
+        {
+            using (SqlServerStandIn first = Server())
+            using (Server("127.0.0.2", first.Port, first.BrowserPort))
+            using (Server("127.0.0.10", first.Port, first.BrowserPort))
+            {
+                MainControl main = Ui.Window(first, "127.0.0.1-127.0.0.10:" + first.Port);
+                var view = Ui.Get<GridView>(main, "m_gridView");
+                view.ToggleSort(Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(main, "m_colIPAddress"));
+                Assert.Equal(new[] { "127.0.0.1", "127.0.0.2", "127.0.0.10" }, Rows(main).Select(r => r.IPAddress.ToString()));
+                Assert.Equal("2019", view.GetRowCellDisplayText(0, Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(main, "m_colVersionName")));
+
+                view.GroupBy(Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(main, "m_colVersionName"));
+                Assert.True(view.IsGroupRow(-1));
+                Ui.Click(main, "barBtnFindPanel");
+                view.FindFilterText = "HOST2";
+                Assert.Equal("HOST2\\INST1", Rows(main).Single().FullName);
+                view.FindFilterText = string.Empty;
+
+                Ui.Get<DevExpress.XtraBars.BarCheckItem>(main, "barBtnShowNew").Checked = false;
+                Assert.Empty(Rows(main));
+                main.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void ConnectShowsTheSelectedServerInTheHostsConnectionDialog()
+        {
+            using (SqlServerStandIn server = Server())
+            {
+                MainControl main = Ui.Window(server);
+                string shown = null;
+                Ui.Answer(dialog => { shown = string.Join("\n", Ui.All(dialog).OfType<Label>().Select(l => l.Text)); Ui.Press(dialog, "Cancel"); });
+                Ui.Click(main, "barBtnNewConnection");
+                Assert.Contains("Server: LOOPHOST\\INST1", shown);
+                main.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void EachExportWritesTheListedServerAndAsksToOpenTheFile()
+        {
+            using (SqlServerStandIn server = Server())
+            {
+                MainControl main = Ui.Window(server);
+                foreach (string format in new[] { "Xls", "Xlsx", "Pdf", "Html", "Xml", "Text" })
+                {
+                    string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + "." + format.ToLower());
+                    bool asked = false;
+                    Ui.Answer(Ui.FileName(file, "Save"), dialog => { asked = true; Ui.Press(dialog, "No"); });
+                    Ui.Click(main, "barBtnExport" + format);
+                    Assert.True(asked);
+                    string text = format == "Xlsx" ? new StreamReader(ZipFile.OpenRead(file).GetEntry("xl/sharedStrings.xml").Open()).ReadToEnd()
+                        : System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file));
+                    Assert.True(format == "Pdf" ? text.StartsWith("%PDF") : text.Contains("LOOPHOST"), format);
+                }
+                main.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheDocumentSavesAndOpens()
+        {
+            using (SqlServerStandIn server = Server())
+            {
+                MainControl main = Ui.Window(server);
+                string copy = Path.GetTempFileName();
+                Assert.True(main.Save(copy));
+                var control = new MainControl();
+                control.Open(copy);
+                Assert.Equal(copy, control.DocumentFileName);
+                Assert.Equal("LOOPHOST\\INST1", Rows(control).Single().FullName);
+                main.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void HistoryListsRunsNewestFirstSetsABaselineTakesANoteShowsSettingsAndDeletes()
+        {
+            using (SqlServerStandIn server = Server())
+            {
+                MainControl main = Ui.Window(server);
+                var document = Ui.Get<DiscoveryDocument>(main, "m_currentDocument");
+                Ui.Click(main, "barBtnRefresh");
+                Ui.Until(() => document.DiscoveryHistoryHeaders.Count == 2);
+                var history = Ui.Get<DetailedHistory>(main, "detailedHistory");
+                var view = Ui.Get<GridView>(history, "m_gridView");
+                Assert.Same(document.LastDiscovery.DiscoveryHeader, view.GetRow(0));
+
+                view.FocusedRowHandle = 1;
+                var older = (DiscoveryHeader)view.GetRow(1);
+                Assert.Equal(ServerStatusEnum.New, Rows(main).Single().Status);
+                Ui.Click(history, "barBtnSetBaseline");
+                Assert.True(older.IsBaseline);
+                Assert.Equal("Clear Baseline", Ui.Get<DevExpress.XtraBars.BarItem>(history, "barBtnSetBaseline").Caption);
+                Ui.Click(history, "barBtnSetBaseline");
+                Assert.False(older.IsBaseline);
+
+                Ui.Answer(dialog => { ((CommentAddForm)dialog).Comment = "weekly check"; Ui.Press(dialog, "OK"); });
+                Ui.Click(history, "barBtnAddNote");
+                Assert.Equal("weekly check", older.Comment);
+                Ui.Click(history, "barBtnDelete");
+                Assert.Same(document.LastDiscovery.DiscoveryHeader, document.DiscoveryHistoryHeaders.Single());
+                Ui.Click(history, "barBtnViewSettings");
+                Assert.Single(Ui.All(main).OfType<DiscoverySettingsControl>());
+                main.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void VulnerabilityCheckTriesTheWeakPasswordsAndReportsTheCount()
+        {
+            using (SqlServerStandIn server = Server())
+            {
+                MainControl main = Ui.Window(server);
+                SqlServerInfo row = Rows(main).Single();
+                row.VulnerabilityPassword = true;
+                string caption = null;
+                Ui.Answer(dialog => { caption = dialog.Text; Ui.Press(dialog, "OK"); });
+                Ui.Click(main, "barBtnCheck");
+                Ui.Until(() => caption != null && !Ui.All(main).OfType<VulnerabilityCheckControl>().Any());
+                // The stand-in speaks no TDS, so no login gets in.
+                Assert.False(row.VulnerabilityPassword);
+                Assert.True(Ui.Get<DiscoveryDocument>(main, "m_currentDocument").Changed);
+                main.FindForm().Dispose();
+            }
+        }
+        [Fact]
+        public void TheWizardEditorsAddEditDeleteImportAndExportTheirEntries()
+        {
+            TestSetup.Init();
+            var form = new Form();
+            var domains = new DomainPanel();
+            var addresses = new IpListPanel();
+            var logins = new LoginsListControl();
+            form.Controls.AddRange(new Control[] { domains, addresses, logins });
+            form.Show();
+            var list = Ui.Get<CheckedListWithMultiSelection>(domains, "m_listDomainsControl");
+
+            Ui.Answer(dialog => { Ui.Get<TextEdit>(dialog, "m_domainName").Text = "SECONDDOM"; Ui.Press(dialog, "OK"); });
+            Ui.Get<SimpleButton>(domains, "m_btnNewDomain").PerformClick();
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".txt");
+            Ui.Answer(Ui.FileName(file, "Save"), dialog => Ui.Press(dialog, "OK"));
+            Ui.Get<ToolStripMenuItem>(domains, "m_exportMenuItem").PerformClick();
+            Assert.Contains("SECONDDOM", File.ReadAllLines(file));
+            list.SelectedIndex = list.Items.FindIndex(item => item.Value.ToString() == "SECONDDOM");
+            Ui.Get<SimpleButton>(domains, "m_btnDelete").PerformClick();
+            Assert.DoesNotContain(list.Items, item => item.Value.ToString() == "SECONDDOM");
+            Ui.Answer(Ui.FileName(file, "Open"));
+            Ui.Get<ToolStripMenuItem>(domains, "m_importMenuItem").PerformClick();
+            Assert.Contains(list.Items, item => item.Value.ToString() == "SECONDDOM" && item.Checked);
+
+            // An invalid address is refused with a message and the dialog stays open for a range.
+            Ui.Answer(dialog =>
+            {
+                Ui.Press(dialog, "OK");
+                Ui.Get<CheckEdit>(dialog, "m_chkRange").Checked = true;
+                Ui.Get<UI.IPAddress>(dialog, "m_boxAddrBeg").IPString = "127.0.0.1";
+                Ui.Get<UI.IPAddress>(dialog, "m_boxAddrEnd").IPString = "127.0.0.3";
+                Ui.Press(dialog, "OK");
+            }, dialog => Ui.Press(dialog, "OK"));
+            Ui.Get<SimpleButton>(addresses, "m_btnNewIPRange").PerformClick();
+            Assert.Equal("127.0.0.1-127.0.0.3:1433", addresses.RangeList.Single().ToString());
+
+            // A login without a name is refused with a message.
+            Ui.Answer(dialog =>
+            {
+                Ui.Press(dialog, "OK");
+                Ui.Get<TextEdit>(dialog, "m_loginName").Text = "sa";
+                Ui.Press(dialog, "OK");
+            }, dialog => Ui.Press(dialog, "OK"));
+            Ui.Click(logins, "btnAdd");
+            Ui.Answer(dialog => { Ui.Get<TextEdit>(dialog, "m_loginName").Text = "dbo"; Ui.Press(dialog, "OK"); });
+            Ui.Click(logins, "btnEdit");
+            Assert.Equal("dbo", logins.GetLogins().Single().LoginName);
+            Ui.Click(logins, "btnRemove");
+            Assert.Empty(logins.GetLogins());
+            form.Dispose();
+        }
     }
 }

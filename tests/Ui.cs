@@ -72,7 +72,9 @@ namespace Quest.ServerDiscovery.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !s_answered.Contains(f));
                 if (dialog == null || s_answers.Count == 0) return;
                 s_answered.Add(dialog);
-                s_answers.Dequeue()(dialog);
+                Action<Form> answer = s_answers.Dequeue();
+                // Answered from the dialog's own loop, so a dialog that it opens in turn gets answered too.
+                dialog.BeginInvoke((Action)(() => answer(dialog)));
             };
             s_timer.Start();
         }
