@@ -28,6 +28,16 @@ namespace Quest.ServerDiscovery.Tests
             return Enumerable.Range(0, view.DataRowCount).Select(i => (SqlServerInfo)view.GetRow(i)).ToList();
         }
 
+        /// <summary>The window after Rediscover added a second run to its document.</summary>
+        private static MainControl Rediscovered(SqlServerStandIn server, out DiscoveryDocument document)
+        {
+            MainControl main = Ui.Window(server);
+            DiscoveryDocument current = document = Ui.Get<DiscoveryDocument>(main, "m_currentDocument");
+            Ui.Click(main, "barBtnRefresh");
+            Ui.Until(() => current.DiscoveryHistoryHeaders.Count == 2 && Rows(main).Single().Status == ServerStatusEnum.Unchanged);
+            return main;
+        }
+
         [Fact]
         public void NewDiscoveryGoesThroughTheWizardPagesAndListsTheFoundServer()
         {
@@ -63,15 +73,13 @@ namespace Quest.ServerDiscovery.Tests
                 window.Dispose();
             }
         }
+
         [Fact]
         public void RediscoverAddsAnUnchangedRunAndACanceledChangeDiscoveryKeepsTheDocument()
         {
             using (SqlServerStandIn server = Server())
             {
-                MainControl main = Ui.Window(server);
-                var document = Ui.Get<DiscoveryDocument>(main, "m_currentDocument");
-                Ui.Click(main, "barBtnRefresh");
-                Ui.Until(() => document.DiscoveryHistoryHeaders.Count == 2 && Rows(main).Single().Status == ServerStatusEnum.Unchanged);
+                MainControl main = Rediscovered(server, out DiscoveryDocument document);
 
                 DiscoveryOptions.Instance.ShowWelcomeWizardPage = false;
                 Ui.Click(main, "barBtnChangeDiscovery");
@@ -167,10 +175,7 @@ namespace Quest.ServerDiscovery.Tests
         {
             using (SqlServerStandIn server = Server())
             {
-                MainControl main = Ui.Window(server);
-                var document = Ui.Get<DiscoveryDocument>(main, "m_currentDocument");
-                Ui.Click(main, "barBtnRefresh");
-                Ui.Until(() => document.DiscoveryHistoryHeaders.Count == 2);
+                MainControl main = Rediscovered(server, out DiscoveryDocument document);
                 var history = Ui.Get<DetailedHistory>(main, "detailedHistory");
                 var view = Ui.Get<GridView>(history, "m_gridView");
                 Assert.Same(document.LastDiscovery.DiscoveryHeader, view.GetRow(0));
