@@ -270,5 +270,27 @@ namespace Quest.ServerDiscovery.Tests
             Assert.Empty(logins.GetLogins());
             form.Dispose();
         }
+        [Fact]
+        public void PrintPreviewDrawsTheReportPage()
+        {
+            using (SqlServerStandIn server = Server())
+            {
+                MainControl main = Ui.Window(server);
+                int inked = -1;
+                Ui.Answer(dialog =>
+                {
+                    var controller = new System.Drawing.Printing.PreviewPrintController();
+                    var document = ((PrintPreviewDialog)dialog).Document;
+                    document.PrintController = controller;
+                    document.Print();
+                    var page = (System.Drawing.Bitmap)controller.GetPreviewPageInfo().Single().Image;
+                    inked = Enumerable.Range(0, page.Width * page.Height / 4).Count(i => page.GetPixel(i * 4 % page.Width, i * 4 / page.Width).GetBrightness() < 0.5f);
+                    dialog.Close();
+                });
+                main.DoPrintPreview();
+                Assert.True(inked > 100, "inked pixels: " + inked);
+                main.FindForm().Dispose();
+            }
+        }
     }
 }
