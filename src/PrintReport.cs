@@ -13,6 +13,8 @@ namespace Quest.ServerDiscovery.UI
         public PrintReport(Discovery discovery, IList<SqlServerInfo> rows)
         {
             DisplayName = "SQL Server Discovery";
+            // Fifteen columns: the page lies on its side.
+            Landscape = true;
             var header = new ReportHeaderBand();
             header.Controls.Add(new XRLabel { Text = DisplayName, Bold = true });
             header.Controls.Add(new XRLabel { Text = string.Format(Resources.DiscoveredAt, discovery.DiscoveryHeader.DiscoveryDateTime) });

@@ -58,6 +58,8 @@ namespace DevExpress.XtraReports.UI
     public class XtraReport : IDisposable
     {
         public List<Band> Bands { get; } = new List<Band>();
+        /// <summary>The PDF's pages lie on their side (printed pages stay upright: Mono shrinks a landscape printed page).</summary>
+        public bool Landscape { get; set; }
         public string DisplayName { get; set; } = "Report";
 
         private IEnumerable<XRControl> controls() { return Bands.SelectMany(b => b.Controls); }
@@ -127,10 +129,11 @@ namespace DevExpress.XtraReports.UI
 
         #region layout shared by PDF and printing
 
-        /// <summary>Lays the report out on pages of the given size; draw gets (page, text, x, y, width, bold, header cell).</summary>
-        private int layout(double pageWidth, double pageHeight, Func<string, bool, double> measure, Action<int, string, double, double, double, bool, bool> draw)
+        /// <summary>Lays the report out on pages of the given size; draw gets (page, lines, x, y, width, height, bold, header cell).</summary>
+        private int layout(double pageWidth, double pageHeight, Func<string, bool, double> measure, Action<int, IList<string>, double, double, double, double, bool, bool> draw)
         {
             const double margin = 36, lineHeight = 16;
+            double available = pageWidth - 2 * margin;
             int page = 0;
             double y = margin;
             foreach (XRControl control in controls())
@@ -139,7 +142,7 @@ namespace DevExpress.XtraReports.UI
                 if (label != null)
                 {
                     if (y + lineHeight > pageHeight - margin) { page++; y = margin; }
-                    draw(page, label.Text, margin, y, pageWidth - 2 * margin, label.Bold, false);
+                    draw(page, new[] { label.Text }, margin, y, available, lineHeight, label.Bold, false);
                     y += lineHeight * (label.Bold ? 1.5 : 1.2);
                     continue;
                 }
@@ -147,25 +150,50 @@ namespace DevExpress.XtraReports.UI
                 if (table == null || table.Rows.Count == 0) continue;
                 int columns = table.Rows[0].Cells.Count;
                 var widths = new double[columns];
-                foreach (XRTableRow row in table.Rows)
-                    for (int c = 0; c < columns && c < row.Cells.Count; c++)
-                        widths[c] = Math.Max(widths[c], measure(row.Cells[c].Text ?? string.Empty, false) + 8);
-                double total = widths.Sum(), available = pageWidth - 2 * margin;
-                if (total > available) for (int c = 0; c < columns; c++) widths[c] *= available / total;
                 for (int t = 0; t < table.Rows.Count; t++)
-                {
-                    if (y + lineHeight > pageHeight - margin) { page++; y = margin; }
-                    double x = margin;
                     for (int c = 0; c < columns && c < table.Rows[t].Cells.Count; c++)
                     {
-                        draw(page, table.Rows[t].Cells[c].Text ?? string.Empty, x, y, widths[c], t == 0, true);
+                        string text = table.Rows[t].Cells[c].Text ?? string.Empty;
+                        // A header may wrap between its words.
+                        widths[c] = Math.Max(widths[c], (t == 0 ? text.Split(' ').Max(word => measure(word, true)) : measure(text, false)) + 8);
+                    }
+                // Too wide for the page: the widest columns give way first, and their cells wrap.
+                double limit = widths.Max();
+                while (limit > 16 && widths.Sum(w => Math.Min(w, limit)) > available) limit--;
+                for (int c = 0; c < columns; c++) widths[c] = Math.Min(widths[c], limit);
+                for (int t = 0; t < table.Rows.Count; t++)
+                {
+                    List<IList<string>> lines = table.Rows[t].Cells.Take(columns).Select((cell, c) => wrap(cell.Text ?? string.Empty, widths[c] - 4, text => measure(text, t == 0))).ToList();
+                    double height = lineHeight * lines.Max(l => l.Count);
+                    if (y + height > pageHeight - margin) { page++; y = margin; }
+                    double x = margin;
+                    for (int c = 0; c < lines.Count; c++)
+                    {
+                        draw(page, lines[c], x, y, widths[c], height, t == 0, true);
                         x += widths[c];
                     }
-                    y += lineHeight;
+                    y += height;
                 }
                 y += lineHeight;
             }
             return page + 1;
+        }
+
+        /// <summary>Breaks the text into lines no wider than the width, between words where it can.</summary>
+        private static IList<string> wrap(string text, double width, Func<string, double> measure)
+        {
+            var lines = new List<string>();
+            string rest = text;
+            do
+            {
+                int length = rest.Length;
+                while (length > 1 && measure(rest.Substring(0, length)) > width) length--;
+                int space = rest.LastIndexOf(' ', Math.Max(0, length - 1));
+                if (length < rest.Length && space > 0) length = space + 1;
+                lines.Add(rest.Substring(0, length).TrimEnd());
+                rest = rest.Substring(length).TrimStart();
+            } while (rest.Length > 0);
+            return lines;
         }
 
         #endregion
@@ -180,18 +208,22 @@ namespace DevExpress.XtraReports.UI
             XGraphics measurer = null;
             try
             {
-                PdfPage first = document.AddPage();
+                Func<PdfPage> addPage = () =>
+                {
+                    PdfPage added = document.AddPage();
+                    if (Landscape) added.Orientation = PdfSharp.PageOrientation.Landscape;
+                    return added;
+                };
+                PdfPage first = addPage();
                 pages.Add(measurer = XGraphics.FromPdfPage(first));
                 layout(first.Width.Point, first.Height.Point, (text, b) => measurer.MeasureString(text, b ? bold : regular).Width,
-                    (page, text, x, y, width, b, cell) =>
+                    (page, lines, x, y, width, height, b, cell) =>
                     {
-                        while (pages.Count <= page) pages.Add(XGraphics.FromPdfPage(document.AddPage()));
+                        while (pages.Count <= page) pages.Add(XGraphics.FromPdfPage(addPage()));
                         XGraphics g = pages[page];
-                        var rect = new XRect(x, y, width, 16);
-                        if (cell) g.DrawRectangle(XPens.Gray, rect);
-                        string shown = text;
-                        while (shown.Length > 1 && g.MeasureString(shown, b ? bold : regular).Width > width - 4) shown = shown.Substring(0, shown.Length - 1);
-                        g.DrawString(shown, b ? bold : regular, XBrushes.Black, new XRect(x + 2, y, width - 4, 16), XStringFormats.CenterLeft);
+                        if (cell) g.DrawRectangle(XPens.Gray, new XRect(x, y, width, height));
+                        for (int i = 0; i < lines.Count; i++)
+                            g.DrawString(lines[i], b ? bold : regular, XBrushes.Black, new XRect(x + 2, y + 16 * i, width - 4, 16), XStringFormats.CenterLeft);
                     });
             }
             finally
@@ -208,23 +240,28 @@ namespace DevExpress.XtraReports.UI
             document.BeginPrint += (s, e) => current = 0;
             document.PrintPage += (s, e) =>
             {
+                // Mono's printer surface draws text at another scale than lines: each page is drawn
+                // on an image at 100 dots an inch (the page's unit), and the image is printed.
+                using (var image = new Bitmap(e.PageBounds.Width, e.PageBounds.Height))
                 using (var regular = new Font("DejaVu Sans", 8f))
                 using (var bold = new Font("DejaVu Sans", 8f, FontStyle.Bold))
                 {
-                    Graphics g = e.Graphics;
-                    int pageCount = layout(e.PageBounds.Width, e.PageBounds.Height, (text, b) => g.MeasureString(text, b ? bold : regular).Width,
-                        (page, text, x, y, width, b, cell) =>
-                        {
-                            if (page != current) return;
-                            var rect = new RectangleF((float)x, (float)y, (float)width, 16);
-                            if (cell) g.DrawRectangle(Pens.Gray, rect.X, rect.Y, rect.Width, rect.Height);
-                            // Mono's printer surface drops text drawn into a rectangle or clip: trim it and draw at a point.
-                            string shown = text;
-                            while (shown.Length > 1 && g.MeasureString(shown, b ? bold : regular).Width > width - 4) shown = shown.Substring(0, shown.Length - 1);
-                            g.DrawString(shown, b ? bold : regular, Brushes.Black, rect.X + 2, rect.Y + 2);
-                        });
-                    current++;
-                    e.HasMorePages = current < pageCount;
+                    image.SetResolution(100, 100);
+                    using (Graphics g = Graphics.FromImage(image))
+                    {
+                        g.Clear(Color.White);
+                        int pageCount = layout(image.Width, image.Height, (text, b) => g.MeasureString(text, b ? bold : regular).Width,
+                            (page, lines, x, y, width, height, b, cell) =>
+                            {
+                                if (page != current) return;
+                                if (cell) g.DrawRectangle(Pens.Gray, (float)x, (float)y, (float)width, (float)height);
+                                for (int i = 0; i < lines.Count; i++)
+                                    g.DrawString(lines[i], b ? bold : regular, Brushes.Black, (float)x + 2, (float)(y + 2 + 16 * i));
+                            });
+                        current++;
+                        e.HasMorePages = current < pageCount;
+                    }
+                    e.Graphics.DrawImage(image, e.PageBounds);
                 }
             };
             return document;
