@@ -14,9 +14,10 @@ namespace Quest.ServerDiscovery.Tests
     /// <summary>Drives the plug-in's windows in a test: their parts, their message loop and the dialogs they open.</summary>
     internal static class Ui
     {
-        private static readonly Queue<Action<Form>> s_answers = new Queue<Action<Form>>();
-        private static readonly HashSet<Form> s_answered = new HashSet<Form>();
-        private static System.Windows.Forms.Timer s_timer;
+        // A timer ticks in the message loop of the thread that made it, so each test thread has its own.
+        [ThreadStatic] private static Queue<Action<Form>> s_answers;
+        [ThreadStatic] private static HashSet<Form> s_answered;
+        [ThreadStatic] private static System.Windows.Forms.Timer s_timer;
 
         /// <summary>The host window (the start program's) holding the document of one discovery of the server.</summary>
         public static MainControl Window(SqlServerStandIn server, string range = null)
@@ -54,7 +55,6 @@ namespace Quest.ServerDiscovery.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-
                 Assert.True(DateTime.Now < end, "timed out");
                 Application.DoEvents();
                 Thread.Sleep(20);
@@ -64,19 +64,25 @@ namespace Quest.ServerDiscovery.Tests
         /// <summary>Answers the next dialogs that open, in turn, each with its action.</summary>
         public static void Answer(params Action<Form>[] answers)
         {
-            foreach (Action<Form> answer in answers) s_answers.Enqueue(answer);
-            if (s_timer != null) return;
-            s_timer = new System.Windows.Forms.Timer { Interval = 100 };
-            s_timer.Tick += (sender, e) =>
+            if (s_timer == null)
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !s_answered.Contains(f));
-                if (dialog == null || s_answers.Count == 0) return;
-                s_answered.Add(dialog);
-                Action<Form> answer = s_answers.Dequeue();
-                // Answered from the dialog's own loop, so a dialog that it opens in turn gets answered too.
-                dialog.BeginInvoke((Action)(() => answer(dialog)));
-            };
-            s_timer.Start();
+                s_answers = new Queue<Action<Form>>();
+                s_answered = new HashSet<Form>();
+                s_timer = new System.Windows.Forms.Timer { Interval = 100 };
+                s_timer.Tick += answerNext;
+                s_timer.Start();
+            }
+            foreach (Action<Form> answer in answers) s_answers.Enqueue(answer);
+        }
+
+        private static void answerNext(object sender, EventArgs e)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !s_answered.Contains(f));
+            if (dialog == null || s_answers.Count == 0) return;
+            s_answered.Add(dialog);
+            Action<Form> answer = s_answers.Dequeue();
+            // Answered from the dialog's own loop, so a dialog that it opens in turn gets answered too.
+            dialog.BeginInvoke((Action)(() => answer(dialog)));
         }
 
         public static IEnumerable<Control> All(Control root)
