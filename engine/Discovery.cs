@@ -17,6 +17,7 @@ namespace Quest.ServerDiscovery.Engine
         public const string MethodNetEnum = "Net Enum";
         public const string MethodActiveDirectory = "Active Directory";
         public const string MethodNetworkRegistry = "Network Registry";
+        public const string MethodWmi = "WMI";
         public const string MethodLoginAttempt = "Login Attempt";
         public const string MethodTcpConnect = "TCP Connect";
 
@@ -159,15 +160,16 @@ namespace Quest.ServerDiscovery.Engine
         private void discoverDomains(List<SqlServerInfo> found)
         {
             IDomainBrowser browser = ServerInfo.DomainBrowser;
+            List<Login> windowsAccounts = accounts(UseCurrentLoginForWinAuth, UseWindowsLoginsList, WindowsLogins).ToList();
             var hosts = new List<KeyValuePair<string, string>>();
             if (browser != null)
                 foreach (DomainSupportName domain in DomainsToSearch)
                 {
                     if (UseServerEnum)
-                        foreach (string host in browser.FindServers(domain.ToString(), false, DomainSearchTimeout))
+                        foreach (string host in browser.FindServers(domain.ToString(), false, DomainSearchTimeout, new Login[0]))
                             hosts.Add(new KeyValuePair<string, string>(domain.ToString(), host + "|" + MethodNetEnum));
                     if (UseActiveDirectorySearch)
-                        foreach (string host in browser.FindServers(domain.ToString(), true, DomainSearchTimeout))
+                        foreach (string host in browser.FindServers(domain.ToString(), true, DomainSearchTimeout, windowsAccounts))
                             hosts.Add(new KeyValuePair<string, string>(domain.ToString(), host + "|" + MethodActiveDirectory));
                 }
             int done = 0;
@@ -243,6 +245,9 @@ namespace Quest.ServerDiscovery.Engine
             if (UseNetworkRegistry)
                 foreach (var instance in Probe.QueryBrowser(address, DiscoveryOptions.Instance.BrowserPort, connectTimeout))
                     servers.Add(fromBrowser(address, instance, MethodNetworkRegistry));
+            if (UseWMI && ServerInfo.WmiBrowser != null)
+                foreach (var instance in queryWmi(address))
+                    servers.Add(fromBrowser(address, instance, MethodWmi));
             foreach (int port in ports)
             {
                 if (m_cancel) break;
@@ -266,7 +271,10 @@ namespace Quest.ServerDiscovery.Engine
         {
             try
             {
-                return Dns.GetHostEntry(address).HostName.Split('.')[0].ToUpperInvariant();
+                // Without a reverse name the runtime gives the address back as the host name.
+                string name = Dns.GetHostEntry(address).HostName;
+                IPAddress parsed;
+                return IPAddress.TryParse(name, out parsed) ? address.ToString() : name.Split('.')[0].ToUpperInvariant();
             }
             catch (System.Net.Sockets.SocketException)
             {
@@ -319,11 +327,34 @@ namespace Quest.ServerDiscovery.Engine
 
         private IEnumerable<Login> loginsToTry()
         {
-            if (UseCurrentLoginForSQLAuth)
+            return accounts(UseCurrentLoginForSQLAuth, UseSQLLoginsList, SQLLogins);
+        }
+
+        /// <summary>The accounts to try in order: null for the current one, then the enabled logins of the list.</summary>
+        private static IEnumerable<Login> accounts(bool useCurrent, bool useList, List<Login> logins)
+        {
+            if (useCurrent)
                 yield return null;
-            if (UseSQLLoginsList)
-                foreach (Login login in SQLLogins.Where(l => l.Enabled))
+            if (useList)
+                foreach (Login login in logins.Where(l => l.Enabled))
                     yield return login;
+        }
+
+        /// <summary>Asks the computer's WMI service with each Windows account in order until one is accepted.</summary>
+        private IList<Dictionary<string, string>> queryWmi(IPAddress address)
+        {
+            foreach (Login login in accounts(UseCurrentLoginForWinAuth, UseWindowsLoginsList, WindowsLogins))
+            {
+                if (m_cancel) break;
+                try
+                {
+                    return ServerInfo.WmiBrowser.FindInstances(address, login == null ? null : login.LoginName, login == null ? null : login.Password);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
+            }
+            return new List<Dictionary<string, string>>();
         }
 
         /// <summary>Tries the SQL logins in order and keeps the first one that works.</summary>

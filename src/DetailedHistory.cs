@@ -111,6 +111,8 @@ namespace Quest.ServerDiscovery.UI
       var header = m_gridView.GetRow(m_gridView.FocusedRowHandle) as DiscoveryHeader;
       m_discoveryDocument.RemoveDiscovery(header);
       m_grid.RefreshDataSource();
+      // The focused handle may stay the same after the removal, so the run now focused is passed on.
+      m_gridView_FocusedRowChanged(m_gridView, new FocusedRowChangedEventArgs(DevExpress.XtraGrid.GridControl.InvalidRowHandle, m_gridView.FocusedRowHandle));
     }
 
     /// <summary>

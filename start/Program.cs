@@ -1,7 +1,8 @@
 // Stand-in for the host program's part: a document window holding the plug-in's MainControl, the
 // host's menu entries for its public calls and a status bar with its status items.
 // Usage: ServerDiscoveryHost.exe [document.xml]; domains for discovery by domain come from
-// domains.txt beside the options file (SERVERDISCOVERY_DOMAINS overrides it).
+// domains.txt beside the options file (SERVERDISCOVERY_DOMAINS overrides it), and the instances
+// for discovery by WMI Connection from wmi.txt beside it (SERVERDISCOVERY_WMI overrides it).
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -24,8 +25,9 @@ namespace Quest.ServerDiscovery.Host
             if (Environment.GetEnvironmentVariable("FONTCONFIG_FILE") == null)
                 Environment.SetEnvironmentVariable("FONTCONFIG_FILE", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fonts.conf"));
             Application.EnableVisualStyles();
-            ServerInfo.DomainBrowser = new FileDomainBrowser(Environment.GetEnvironmentVariable("SERVERDISCOVERY_DOMAINS")
-                ?? Path.Combine(Path.GetDirectoryName(Path.GetFullPath(DiscoveryOptions.FilePath)), "domains.txt"));
+            string settings = Path.GetDirectoryName(Path.GetFullPath(DiscoveryOptions.FilePath));
+            ServerInfo.DomainBrowser = new FileDomainBrowser(Environment.GetEnvironmentVariable("SERVERDISCOVERY_DOMAINS") ?? Path.Combine(settings, "domains.txt"));
+            ServerInfo.WmiBrowser = new FileWmiBrowser(Environment.GetEnvironmentVariable("SERVERDISCOVERY_WMI") ?? Path.Combine(settings, "wmi.txt"));
             Application.Run(CreateWindow(args.Length > 0 ? args[0] : null));
         }
 

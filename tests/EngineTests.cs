@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using Quest.ServerDiscovery.Engine;
 using Quest.ServerDiscovery.Engine.Configuration;
+using Quest.ServerDiscovery.Engine.Configuration.Logins;
 using Quest.ServerDiscovery.StandIns;
 using Xunit;
 
@@ -64,6 +66,76 @@ namespace Quest.ServerDiscovery.Tests
             Assert.True(oldest.IsBaseline);
             Assert.Equal("LOOPHOST\\INST1", oldest.Discovery.FoundInstances[0].FullName);
             Assert.Equal(ServerStatusEnum.Missing, loaded.LastDiscovery.FoundInstances[0].Status);
+        }
+
+        [Fact]
+        public void AnAddressWithoutAHostNameIsNamedByTheWholeAddress()
+        {
+            using (var server = new SqlServerStandIn(IPAddress.Parse("127.0.0.2"), 0, 0, "HOSTTWO", "MSSQLSERVER", "14.0.1000.169"))
+            {
+                TestSetup.Init();
+                var range = new AddressRange();
+                Assert.True(range.FromString("127.0.0.2:" + server.Port));
+                var disco = new Discovery { EnableDomainDiscovery = false, UseNetworkRegistry = false, UseWMI = false, UseLoginAttempt = false, EnablePing = false };
+                disco.AddressRangesToSearch.Add(range);
+                Assert.True(disco.Discover());
+                Assert.Equal("127.0.0.2," + server.Port, Assert.Single(disco.FoundInstances).FullName);
+            }
+        }
+
+        /// <summary>A WMI service that accepts only the login "good" with the password "pw" and records who asked.</summary>
+        private class RecordingWmiBrowser : IWmiBrowser
+        {
+            public readonly List<string> Asked = new List<string>();
+
+            public IList<Dictionary<string, string>> FindInstances(IPAddress address, string loginName, string password)
+            {
+                Asked.Add(loginName ?? "(current)");
+                if (loginName != "good" || password != "pw")
+                    throw new UnauthorizedAccessException();
+                return new List<Dictionary<string, string>> { new Dictionary<string, string> { { "ServerName", "WMIHOST" }, { "InstanceName", "INST2" }, { "tcp", "1500" }, { "Version", "14.0.1000.169" } } };
+            }
+        }
+
+        [Fact]
+        public void WmiTriesTheWindowsAccountsInOrderUntilOneIsAccepted()
+        {
+            TestSetup.Init();
+            var wmi = new RecordingWmiBrowser();
+            ServerInfo.WmiBrowser = wmi;
+            try
+            {
+                var range = new AddressRange();
+                Assert.True(range.FromString("127.0.0.1:1"));
+                var disco = new Discovery { EnableDomainDiscovery = false, UseNetworkRegistry = false, UseLoginAttempt = false, UseTCPConnect = false, EnablePing = false };
+                disco.AddressRangesToSearch.Add(range);
+                disco.UseCurrentLoginForWinAuth = disco.UseWindowsLoginsList = true;
+                disco.WindowsLogins = new List<Login>
+                {
+                    new Login { LoginName = "bad", Password = "pw" },
+                    new Login { LoginName = "good", Password = "pw", Enabled = false },
+                    new Login { LoginName = "good", Password = "pw" },
+                    new Login { LoginName = "after", Password = "pw" }
+                };
+                Assert.True(disco.Discover());
+                Assert.Equal(new[] { "(current)", "bad", "good" }, wmi.Asked);
+                SqlServerInfo found = Assert.Single(disco.FoundInstances);
+                Assert.Equal("WMIHOST\\INST2", found.FullName);
+                Assert.Equal(1500, found.Port);
+                Assert.Equal(Discovery.MethodWmi, found.Method);
+
+                // Only refused accounts: nothing is found.
+                wmi.Asked.Clear();
+                disco.UseCurrentLoginForWinAuth = false;
+                disco.WindowsLogins.RemoveAt(2);
+                Assert.True(disco.Discover());
+                Assert.Equal(new[] { "bad", "after" }, wmi.Asked);
+                Assert.Empty(disco.FoundInstances);
+            }
+            finally
+            {
+                ServerInfo.WmiBrowser = null;
+            }
         }
     }
 }

@@ -192,8 +192,14 @@ namespace Quest.ServerDiscovery.Tests
                 Ui.Answer(dialog => { ((CommentAddForm)dialog).Comment = "weekly check"; Ui.Press(dialog, "OK"); });
                 Ui.Click(history, "barBtnAddNote");
                 Assert.Equal("weekly check", older.Comment);
+                // Deleting the shown (newest) run shows the remaining one.
+                view.FocusedRowHandle = 0;
+                Assert.Equal(ServerStatusEnum.Unchanged, Rows(main).Single().Status);
                 Ui.Click(history, "barBtnDelete");
-                Assert.Same(document.LastDiscovery.DiscoveryHeader, document.DiscoveryHistoryHeaders.Single());
+                Assert.Same(older, document.DiscoveryHistoryHeaders.Single());
+                Assert.Equal(ServerStatusEnum.New, Rows(main).Single().Status);
+                Assert.Equal(" 1  ", main.BarStaticItemServerNew.Caption);
+                Assert.Contains(older.DiscoveryDateTime.ToString(), main.BarStaticItemDateDiscovery.Caption);
                 Ui.Click(history, "barBtnViewSettings");
                 Assert.Single(Ui.All(main).OfType<DiscoverySettingsControl>());
                 main.FindForm().Dispose();

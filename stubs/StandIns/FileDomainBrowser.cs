@@ -1,11 +1,12 @@
 // Stand-in for the Windows domain services (NetServerEnum, Active Directory) that this machine
 // lacks: the domains and their SQL Server hosts come from a settings file, one domain a line:
 //   DOMAIN: host1, host2\INSTANCE
-// Both search methods read the same list.
+// Both search methods read the same list; the Windows accounts are not checked.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using Quest.ServerDiscovery.Engine;
+using Quest.ServerDiscovery.Engine.Configuration.Logins;
 
 namespace Quest.ServerDiscovery.StandIns
 {
@@ -42,7 +43,7 @@ namespace Quest.ServerDiscovery.StandIns
             return new List<string>(read().Keys);
         }
 
-        public IList<string> FindServers(string domain, bool activeDirectory, int timeoutSeconds)
+        public IList<string> FindServers(string domain, bool activeDirectory, int timeoutSeconds, IList<Login> accounts)
         {
             List<string> hosts;
             return read().TryGetValue(domain, out hosts) ? hosts : new List<string>();
