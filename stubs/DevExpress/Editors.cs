@@ -285,6 +285,14 @@ namespace DevExpress.XtraEditors
             base.OnPaint(e);
         }
 
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            // Mono's text box can put the caret past the end of centred text, where Backspace throws.
+            if (SelectionStart + SelectionLength > TextLength)
+                Select(Math.Min(SelectionStart, TextLength), Math.Max(0, TextLength - SelectionStart));
+        }
+
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
