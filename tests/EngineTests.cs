@@ -28,7 +28,7 @@ namespace Quest.ServerDiscovery.Tests
         public void DiscoveryFindsTheStandInThenMarksItUnchangedAndMissing()
         {
             var document = new DiscoveryDocument();
-            using (var server = new SqlServerStandIn(IPAddress.Loopback, 0, 0, "LOOPHOST", "INST1", "15.0.2000.5"))
+            using (var server = new SqlServerStandIn(IPAddress.Loopback, 0, 0, "LOOPHOST", "INST1", "15.0.2000.5", "RTM", "Developer Edition"))
             {
                 Discovery first = LoopbackDiscovery(server);
                 Assert.True(first.Discover());
@@ -71,7 +71,7 @@ namespace Quest.ServerDiscovery.Tests
         [Fact]
         public void AnAddressWithoutAHostNameIsNamedByTheWholeAddress()
         {
-            using (var server = new SqlServerStandIn(IPAddress.Parse("127.0.0.2"), 0, 0, "HOSTTWO", "MSSQLSERVER", "14.0.1000.169"))
+            using (var server = new SqlServerStandIn(IPAddress.Parse("127.0.0.2"), 0, 0, "HOSTTWO", "MSSQLSERVER", "14.0.1000.169", "RTM", "Developer Edition"))
             {
                 TestSetup.Init();
                 var range = new AddressRange();
@@ -135,6 +135,36 @@ namespace Quest.ServerDiscovery.Tests
             finally
             {
                 ServerInfo.WmiBrowser = null;
+            }
+        }
+
+        [Fact]
+        public void LoginAttemptKeepsTheFirstAcceptedLoginAndReadsTheServerProperties()
+        {
+            using (var server = new SqlServerStandIn(IPAddress.Loopback, 0, 0, "LOOPHOST", "INST1", "13.0.5026.0", "SP2", "Standard Edition", "sa:,auditor:secret"))
+            {
+                TestSetup.Init();
+                var range = new AddressRange();
+                Assert.True(range.FromString("127.0.0.1:" + server.Port));
+                var disco = new Discovery { EnableDomainDiscovery = false, UseNetworkRegistry = false, UseWMI = false, UseTCPConnect = false, EnablePing = false };
+                disco.AddressRangesToSearch.Add(range);
+                disco.UseCurrentLoginForSQLAuth = false;
+                disco.UseSQLLoginsList = true;
+                disco.SQLLogins = new List<Login>
+                {
+                    new Login { LoginName = "auditor", Password = "wrong", LoginType = LoginType.Sql },
+                    new Login { LoginName = "auditor", Password = "secret", LoginType = LoginType.Sql },
+                    new Login { LoginName = "sa", Password = "", LoginType = LoginType.Sql }
+                };
+                Assert.True(disco.Discover());
+                SqlServerInfo found = Assert.Single(disco.FoundInstances);
+                Assert.Equal(Discovery.MethodLoginAttempt, found.Method);
+                Assert.Equal("auditor", found.DbaLogin);
+                Assert.Equal("secret", found.DbaPassword);
+                Assert.False(found.DbaWinAuth);
+                Assert.Equal(new Version(13, 0, 5026, 0), found.GeneralInformation.ProductVersion);
+                Assert.Equal("SP2", found.GeneralInformation.ProductServicePack);
+                Assert.Equal("Standard Edition", found.GeneralInformation.ProductEdition);
             }
         }
     }

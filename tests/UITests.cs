@@ -17,9 +17,9 @@ namespace Quest.ServerDiscovery.Tests
 {
     public class UITests
     {
-        private static SqlServerStandIn Server(string address = "127.0.0.1", int port = 0, int browserPort = 0)
+        private static SqlServerStandIn Server(string address = "127.0.0.1", int port = 0, int browserPort = 0, string logins = null)
         {
-            return new SqlServerStandIn(System.Net.IPAddress.Parse(address), port, browserPort, address == "127.0.0.1" ? "LOOPHOST" : "HOST" + address.Split('.').Last(), "INST1", "15.0.2000.5");
+            return new SqlServerStandIn(System.Net.IPAddress.Parse(address), port, browserPort, address == "127.0.0.1" ? "LOOPHOST" : "HOST" + address.Split('.').Last(), "INST1", "15.0.2000.5", "RTM", "Developer Edition", logins);
         }
 
         private static List<SqlServerInfo> Rows(MainControl main)
@@ -209,17 +209,20 @@ namespace Quest.ServerDiscovery.Tests
         [Fact]
         public void VulnerabilityCheckTriesTheWeakPasswordsAndReportsTheCount()
         {
-            using (SqlServerStandIn server = Server())
+            using (SqlServerStandIn weak = Server(logins: "sa:,auditor:secret"))
+            using (Server("127.0.0.2", weak.Port, weak.BrowserPort, "auditor:Str0ng-Pa55"))
             {
-                MainControl main = Ui.Window(server);
-                SqlServerInfo row = Rows(main).Single();
-                row.VulnerabilityPassword = true;
+                MainControl main = Ui.Window(weak, "127.0.0.1-127.0.0.2:" + weak.Port);
+                SqlServerInfo[] rows = new[] { "127.0.0.1", "127.0.0.2" }.Select(a => Rows(main).Single(r => r.IPAddress.ToString() == a)).ToArray();
+                rows[1].VulnerabilityPassword = true;
                 string caption = null;
                 Ui.Answer(dialog => { caption = dialog.Text; Ui.Press(dialog, "OK"); });
                 Ui.Click(main, "barBtnCheck");
+                VulnerabilityCheckControl check = Ui.All(main).OfType<VulnerabilityCheckControl>().Single();
                 Ui.Until(() => caption != null && !Ui.All(main).OfType<VulnerabilityCheckControl>().Any());
-                // The stand-in speaks no TDS, so no login gets in.
-                Assert.False(row.VulnerabilityPassword);
+                Assert.True(rows[0].VulnerabilityPassword);
+                Assert.False(rows[1].VulnerabilityPassword);
+                Assert.Equal(1, Ui.Get<int>(check, "m_vulnerable"));
                 Assert.True(Ui.Get<DiscoveryDocument>(main, "m_currentDocument").Changed);
                 main.FindForm().Dispose();
             }
