@@ -253,16 +253,15 @@ namespace Quest.ServerDiscovery.Engine
                 if (m_cancel) break;
                 if (!(UseTCPConnect || UseLoginAttempt) || !Probe.TcpConnect(address, port, connectTimeout))
                     continue;
-                SqlServerInfo server = servers.FirstOrDefault(s => s.Port == port);
-                if (server == null)
-                {
-                    server = new SqlServerInfo { FullName = hostName(address) + (port == AddressRange.DefaultPort ? string.Empty : "," + port), IPAddress = address, Port = port };
-                    servers.Add(server);
-                }
+                SqlServerInfo server = servers.FirstOrDefault(s => s.Port == port)
+                    ?? new SqlServerInfo { FullName = hostName(address) + (port == AddressRange.DefaultPort ? string.Empty : "," + port), IPAddress = address, Port = port };
                 if (UseTCPConnect)
                     server.AddMethod(MethodTcpConnect);
                 if (UseLoginAttempt && tryLogins(server))
                     server.AddMethod(MethodLoginAttempt);
+                // Listed only when a method found it (Login Attempt alone: when a login got in).
+                if (!servers.Contains(server) && server.Method.Length > 0)
+                    servers.Add(server);
             }
             return servers;
         }

@@ -142,10 +142,12 @@ namespace Quest.ServerDiscovery.Tests
         public void LoginAttemptKeepsTheFirstAcceptedLoginAndReadsTheServerProperties()
         {
             using (var server = new SqlServerStandIn(IPAddress.Loopback, 0, 0, "LOOPHOST", "INST1", "13.0.5026.0", "SP2", "Standard Edition", "sa:,auditor:secret"))
+            using (new SqlServerStandIn(IPAddress.Parse("127.0.0.2"), server.Port, 0, "HOSTTWO", "INST1", "13.0.5026.0", "SP2", "Standard Edition"))
             {
                 TestSetup.Init();
                 var range = new AddressRange();
-                Assert.True(range.FromString("127.0.0.1:" + server.Port));
+                // 127.0.0.2 refuses every login: Login Attempt does not list it.
+                Assert.True(range.FromString("127.0.0.1-127.0.0.2:" + server.Port));
                 var disco = new Discovery { EnableDomainDiscovery = false, UseNetworkRegistry = false, UseWMI = false, UseTCPConnect = false, EnablePing = false };
                 disco.AddressRangesToSearch.Add(range);
                 disco.UseCurrentLoginForSQLAuth = false;
