@@ -378,19 +378,19 @@ namespace Quest.ServerDiscovery.UI
                     this.m_addressRange.StartAddress = addr;
                     this.m_addressRange.EndAddress = str2;
                 }
-            }
-            // Ports are stored even when address validation failed; the dialog then stays open
-            // because DialogResult is None.
-            this.m_addressRange.UsePortRange = this.EndPort.Checked;
-            this.m_addressRange.StartPort = this.NoEndPort.Checked ? ((int) this.txtSinglePort.Value) : ((int) this.txtStartPort.Value);
-            this.m_addressRange.EndPort = (int) this.txtEndPort.Value;
-            // A reversed port range is swapped, e.g. 8080-80 becomes 80-8080; in single port mode
-            // EndPort is stored as is.
-            if (this.m_addressRange.UsePortRange && (this.m_addressRange.StartPort > this.m_addressRange.EndPort))
-            {
-                int startPort = this.m_addressRange.StartPort;
-                this.m_addressRange.StartPort = this.m_addressRange.EndPort;
-                this.m_addressRange.EndPort = startPort;
+                // Ports are stored with the addresses, only once they are valid, so a cancel after
+                // a failed OK leaves the range as it was.
+                this.m_addressRange.UsePortRange = this.EndPort.Checked;
+                this.m_addressRange.StartPort = this.NoEndPort.Checked ? ((int) this.txtSinglePort.Value) : ((int) this.txtStartPort.Value);
+                this.m_addressRange.EndPort = (int) this.txtEndPort.Value;
+                // A reversed port range is swapped, e.g. 8080-80 becomes 80-8080; in single port mode
+                // EndPort is stored as is.
+                if (this.m_addressRange.UsePortRange && (this.m_addressRange.StartPort > this.m_addressRange.EndPort))
+                {
+                    int startPort = this.m_addressRange.StartPort;
+                    this.m_addressRange.StartPort = this.m_addressRange.EndPort;
+                    this.m_addressRange.EndPort = startPort;
+                }
             }
             // None cancels the close that btnOK's DialogResult.OK would otherwise cause, leaving
             // the user on the focused invalid box.
@@ -398,9 +398,8 @@ namespace Quest.ServerDiscovery.UI
         }
 
         /// <summary>
-        /// Setting Range fills every control from the given object; OK writes back into that same
-        /// object, so the caller sees the edits even if the dialog is later cancelled after a
-        /// failed OK.
+        /// Setting Range fills every control from the given object; an OK with valid addresses
+        /// writes back into that same object.
         /// </summary>
         public AddressRange Range
         {
@@ -428,6 +427,8 @@ namespace Quest.ServerDiscovery.UI
             // right boxes for the loaded mode.
             this.m_chkSingle.Checked = this.m_addressRange.UseSingleAddress;
             this.m_chkRange.Checked = this.m_addressRange.UseIPRange;
+            // Called directly too, since the radio may already hold the loaded state and raise no change.
+            this.m_chkSingle_CheckedChanged(this, EventArgs.Empty);
             this.EndPort.Checked = this.m_addressRange.UsePortRange;
             this.NoEndPort.Checked = this.m_addressRange.UseSinglePort;
             // Both the single and start port boxes take StartPort, so switching port mode keeps

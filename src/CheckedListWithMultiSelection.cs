@@ -139,13 +139,11 @@ namespace Quest.ServerDiscovery.UI
 		/// <returns>index if found, else -1</returns>
 		public int FindStringStartsWith(string stringToFind)
 		{
-			// Only the search text is upper-cased; item text is compared as it is. The match is
-			// therefore case-sensitive and finds an item only when its text already starts with
-			// upper-case letters.
+			// Both the search text and the item text are upper-cased, so the match ignores case.
 			stringToFind = stringToFind.ToUpper();
 			foreach (Item item in m_items)
 			{
-				if (item.Value.ToString().StartsWith(stringToFind))
+				if (item.Value.ToString().ToUpper().StartsWith(stringToFind))
 					return m_items.IndexOf(item);
 			}
 			return -1;

@@ -123,9 +123,10 @@ namespace Quest.ServerDiscovery.UI
     private void m_gridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
     {
       barBtnAddNote.Enabled = m_gridView.IsDataRow(e.FocusedRowHandle);
-      // Settings stay disabled while a settings slider is open, so only one is shown at a time.
+      // Settings and Delete stay disabled while a settings slider is open, so only one is shown at
+      // a time and the run it shows cannot be removed.
       barBtnViewSettings.Enabled = barBtnAddNote.Enabled && !m_settingsShown;
-      barBtnDelete.Enabled = barBtnAddNote.Enabled;
+      barBtnDelete.Enabled = barBtnAddNote.Enabled && !m_settingsShown;
       barBtnSetBaseline.Enabled = barBtnAddNote.Enabled;
 
       // When a group row or no row has focus, the header here is null, and that null is passed on
@@ -142,7 +143,7 @@ namespace Quest.ServerDiscovery.UI
         return;
       
       //this little hack removes the "s" from the count for singular
-      info.GroupText = info.GroupText.Replace("1 items", "1 item");
+      info.GroupText = info.GroupText.Replace("(1 items)", "(1 item)");
     }
 
     private void m_gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -158,7 +159,8 @@ namespace Quest.ServerDiscovery.UI
       {
         var boundsForOddRows = e.Bounds;
         boundsForOddRows.Inflate(1, 1);
-        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(8, e.Appearance.ForeColor)), boundsForOddRows);
+        using (var oddRowBrush = new SolidBrush(Color.FromArgb(8, e.Appearance.ForeColor)))
+          e.Graphics.FillRectangle(oddRowBrush, boundsForOddRows);
       }
 
       var x = e.Bounds.X + 2;
@@ -174,7 +176,8 @@ namespace Quest.ServerDiscovery.UI
         // y = 5 and FontHeight = 13, it sits at 24.
         var y2 = y + e.Appearance.FontHeight + SPACE_BETWEEN_LINES;
         e.Graphics.DrawImageUnscaled(ImageResources.ok, e.Bounds.X + 10, y2);
-        e.Graphics.DrawString(Resources.BaselineItem, new Font(e.Appearance.Font, FontStyle.Bold), textBrush, e.Bounds.X +16+ ImageResources.ok.Width, y2+1);
+        using (var baselineFont = new Font(e.Appearance.Font, FontStyle.Bold))
+          e.Graphics.DrawString(Resources.BaselineItem, baselineFont, textBrush, e.Bounds.X +16+ ImageResources.ok.Width, y2+1);
         // x moves to the width of the first line, so the note and settings icons are placed past
         // the date text.
         x = (int)e.Graphics.MeasureString(counts, e.Appearance.Font).Width;
@@ -226,13 +229,17 @@ namespace Quest.ServerDiscovery.UI
       // This bottom-aligns the count text with its icon. For example, a 16 px icon and a 13 px
       // font put the text 3 px lower.
       var y3 = y2 +(image.Height - e.Appearance.FontHeight);
-      e.Graphics.DrawString(count.ToString(), textFont, new SolidBrush(e.Appearance.ForeColor), x, y3);
+      e.Graphics.DrawString(count.ToString(), textFont, e.Appearance.GetForeBrush(e.Cache), x, y3);
       int width1, width2;
       // Each item reserves at least the width of "000" in bold, so counts up to three digits line
       // up across rows. Wider counts push x by their width minus 8.
       width1 = (int) e.Graphics.MeasureString("000", frmt).Width;
       width2 = (int) e.Graphics.MeasureString(count.ToString(), textFont).Width;
       x = x + Math.Max(width1, width2 - SPACE_BETWEEN_COUNTS);
+      frmt.Dispose();
+      // The greyed copy is made for this paint alone.
+      if (!countChanged)
+        image.Dispose();
     }
 
     private static Image setImgOpacity(Image imgPic, float imgOpac)
@@ -271,6 +278,7 @@ namespace Quest.ServerDiscovery.UI
 
       if(noteDialog.ShowDialog() == DialogResult.OK)
         header.Comment = noteDialog.Comment;
+      noteDialog.Dispose();
     }
 
     private void toolTipControllerGrid_GetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
@@ -441,6 +449,7 @@ namespace Quest.ServerDiscovery.UI
       x = INITIAL_X;
       y+= ImageResources.srv_new.Height+SPACE_BETWEEN_LINES;
       drawLegendItem(ImageResources.PropertiesChanged, Resources.SettingsDiffer, e.Graphics, font, textBrush, ref x, y);
+      textBrush.Dispose();
     }
 
     private void drawLegendItem(Image image, string text, Graphics g, Font font, Brush textBrush, ref int x, int y)
@@ -449,6 +458,9 @@ namespace Quest.ServerDiscovery.UI
       g.DrawImageUnscaled(image, x, y);
       x = x + image.Width + 2;
       g.DrawString("- " + text, font, textBrush, x, y+2);
+      // The greyed copy is made for this paint alone.
+      if (!panelLegend.Enabled)
+        image.Dispose();
       // Each legend column has a fixed width of 92 px after the icon, so the two columns align.
       // Longer text may overlap the next item.
       x = x + 92; /* fixed width */

@@ -106,7 +106,8 @@ namespace Quest.ServerDiscovery.UI
       // Discover returns false when the run was cancelled.
       bool canceled = !((Discovery)state).Discover();
 
-      BeginInvoke(Finished, canceled);
+      if (Finished != null)
+        BeginInvoke(Finished, canceled);
     }
 
     void setProgress(DevExpress.XtraEditors.ProgressBarControl progressBar, DevExpress.XtraEditors.LabelControl progressLabel, float progress)

@@ -558,6 +558,7 @@ namespace Quest.ServerDiscovery.UI
 				}
 			   
 				m_listDomainsControl.RefreshData();
+				invalidateDeleteButton();
 			}
 			finally
 			{

@@ -207,8 +207,10 @@ namespace Quest.ServerDiscovery.UI
         /// <param name="e">Not used.</param>
         private void m_btnEditIPRange_Click(object sender, EventArgs e)
         {
+            // Nothing is edited while no row is selected. Only the first selected range is edited.
+            if (m_listIPControl.SelectedItems.Count == 0)
+                return;
             AddressAddForm AAF = new AddressAddForm();
-            // At least one row must be selected. Only the first selected range is edited.
             Item item = m_listIPControl.SelectedItems[0];
             AAF.Range = item.Value as AddressRange;
             if (AAF.ShowDialog() == DialogResult.OK)

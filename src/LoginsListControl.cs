@@ -128,7 +128,7 @@ namespace Quest.ServerDiscovery.UI
         }
         private void loginsList_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && !m_freezed)
             {
                 checkUncheck(loginsList.SelectedIndex);
             }
@@ -175,7 +175,7 @@ namespace Quest.ServerDiscovery.UI
             layoutPanelInfo.Visible = (loginsList.Items.Count == 0);
             btnEdit.Enabled = btnRemove.Enabled = (loginsList.SelectedIndex >= 0);
             btnMoveUp.Enabled = (loginsList.SelectedIndex > 0);
-            btnMoveDown.Enabled = (loginsList.SelectedIndex < loginsList.Items.Count - 1);
+            btnMoveDown.Enabled = (loginsList.SelectedIndex >= 0 && loginsList.SelectedIndex < loginsList.Items.Count - 1);
         }
         private void move(bool up)
         {

@@ -1507,7 +1507,7 @@ namespace Quest.ServerDiscovery.UI
 
             // The group summary format always reads "({0} items)", so a group of one is fixed up
             // to the singular here.
-            info.GroupText = info.GroupText.Replace("1 items", "1 item");
+            info.GroupText = info.GroupText.Replace("(1 items)", "(1 item)");
         }
 
         /// <summary>
@@ -1582,12 +1582,16 @@ namespace Quest.ServerDiscovery.UI
                 ExportXmlProvider xmlExportProvider = new ExportXmlProvider(fileName);
 
                 prepareExportToText();
-
-                // Passing true to ExportTo shows the export progress.
-                BaseExportLink link = m_gridView.CreateExportLink(xmlExportProvider);
-                link.ExportTo(true);
-
-                postExportToText();
+                try
+                {
+                    // Passing true to ExportTo shows the export progress.
+                    BaseExportLink link = m_gridView.CreateExportLink(xmlExportProvider);
+                    link.ExportTo(true);
+                }
+                finally
+                {
+                    postExportToText();
+                }
 
                 askAboutOpenExportedFile(fileName);
             }
@@ -1599,8 +1603,14 @@ namespace Quest.ServerDiscovery.UI
             if (!string.IsNullOrEmpty(fileName))
             {
                 prepareExportToText();
-                m_grid.ExportToText(fileName);
-                postExportToText();
+                try
+                {
+                    m_grid.ExportToText(fileName);
+                }
+                finally
+                {
+                    postExportToText();
+                }
 
                 askAboutOpenExportedFile(fileName);
             }

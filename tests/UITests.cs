@@ -150,6 +150,10 @@ namespace Quest.ServerDiscovery.Tests
                         : System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file));
                     Assert.True(format == "Pdf" ? text.StartsWith("%PDF") : text.Contains("LOOPHOST"), format);
                 }
+                // A text export that cannot be written leaves the grid as it was.
+                Ui.Answer(Ui.FileName("/proc/servers.txt", "Save"));
+                Assert.ThrowsAny<System.SystemException>(() => Ui.Click(main, "barBtnExportText"));
+                Assert.Equal(0, Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(main, "m_colStatus").VisibleIndex);
                 main.FindForm().Dispose();
             }
         }
@@ -231,6 +235,7 @@ namespace Quest.ServerDiscovery.Tests
         public void TheWizardEditorsAddEditDeleteImportAndExportTheirEntries()
         {
             TestSetup.Init();
+            DiscoveryOptions.Instance.UserAddedDomains.AddRange(new[] { new DomainSupportName("branch.example.com"), new DomainSupportName("corp.example.com") });
             var form = new Form();
             var domains = new DomainPanel();
             var addresses = new IpListPanel();
@@ -238,6 +243,8 @@ namespace Quest.ServerDiscovery.Tests
             form.Controls.AddRange(new Control[] { domains, addresses, logins });
             form.Show();
             var list = Ui.Get<CheckedListWithMultiSelection>(domains, "m_listDomainsControl");
+            Ui.Get<TextEdit>(domains, "txtSearch").Text = "corp";
+            Assert.Equal("corp.example.com", list.SelectedItems.Single().Value.ToString());
 
             Ui.Answer(dialog => { Ui.Get<TextEdit>(dialog, "m_domainName").Text = "SECONDDOM"; Ui.Press(dialog, "OK"); });
             Ui.Get<SimpleButton>(domains, "m_btnNewDomain").PerformClick();
@@ -263,6 +270,9 @@ namespace Quest.ServerDiscovery.Tests
             }, dialog => Ui.Press(dialog, "OK"));
             Ui.Get<SimpleButton>(addresses, "m_btnNewIPRange").PerformClick();
             Assert.Equal("127.0.0.1-127.0.0.3:1433", addresses.RangeList.Single().ToString());
+            // With no row selected Edit opens nothing.
+            Ui.Get<CheckedListWithMultiSelection>(addresses, "m_listIPControl").ClearSelection();
+            Ui.Get<SimpleButton>(addresses, "m_btnEditIPRange").PerformClick();
 
             // A login without a name is refused with a message.
             Ui.Answer(dialog =>
@@ -275,6 +285,15 @@ namespace Quest.ServerDiscovery.Tests
             Ui.Answer(dialog => { Ui.Get<TextEdit>(dialog, "m_loginName").Text = "dbo"; Ui.Press(dialog, "OK"); });
             Ui.Click(logins, "btnEdit");
             Assert.Equal("dbo", logins.GetLogins().Single().LoginName);
+            Ui.Answer(dialog => { Ui.Get<TextEdit>(dialog, "m_loginName").Text = "auditor"; Ui.Press(dialog, "OK"); });
+            Ui.Click(logins, "btnAdd");
+            var loginsList = Ui.Get<DevExpress.XtraEditors.CheckedListBoxControl>(logins, "loginsList");
+            loginsList.SelectedIndex = 1;
+            Ui.Click(logins, "btnRemove");
+            // The remaining login is not selected: it cannot be moved.
+            Ui.Click(logins, "btnMoveDown");
+            Assert.Equal("dbo", logins.GetLogins().Single().LoginName);
+            loginsList.SelectedIndex = 0;
             Ui.Click(logins, "btnRemove");
             Assert.Empty(logins.GetLogins());
             form.Dispose();
