@@ -1,6 +1,5 @@
 namespace Quest.ServerDiscovery.UI
 {
-	// Token: 0x0200009F RID: 159
 	public enum ConfirmationsBypass
 	{
 		/// <summary>
