@@ -95,20 +95,20 @@ namespace Quest.ServerDiscovery.UI
             this.helpTopicProvider.SetHelpTopic(this.dnLine, "");
             this.dnLine.ImeMode = ImeMode.NoControl;
             this.dnLine.LineVisible = true;
-            this.dnLine.Location = new System.Drawing.Point(9, 0xe4);
+            this.dnLine.Location = new System.Drawing.Point(9, 228);
             this.dnLine.Name = "dnLine";
-            this.dnLine.Size = new System.Drawing.Size(0x106, 3);
+            this.dnLine.Size = new System.Drawing.Size(262, 3);
             this.dnLine.TabIndex = 14;
             this.helpTopicProvider.SetHelpFile(this.NoEndPort, "");
             this.helpTopicProvider.SetHelpTopic(this.NoEndPort, "");
             this.NoEndPort.ImeMode = ImeMode.NoControl;
-            this.NoEndPort.Location = new System.Drawing.Point(13, 0xa8);
+            this.NoEndPort.Location = new System.Drawing.Point(13, 168);
             this.NoEndPort.Name = "NoEndPort";
             this.NoEndPort.Properties.AutoWidth = true;
             this.NoEndPort.Properties.Caption = "Single port:";
             this.NoEndPort.Properties.CheckStyle = CheckStyles.Radio;
             this.NoEndPort.Properties.RadioGroupIndex = 1;
-            this.NoEndPort.Size = new System.Drawing.Size(0x4e, 0x13);
+            this.NoEndPort.Size = new System.Drawing.Size(78, 19);
             this.NoEndPort.TabIndex = 13;
             this.NoEndPort.TabStop = false;
             this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -117,9 +117,9 @@ namespace Quest.ServerDiscovery.UI
             this.helpTopicProvider.SetHelpFile(this.btnOK, "");
             this.helpTopicProvider.SetHelpTopic(this.btnOK, "");
             this.btnOK.ImeMode = ImeMode.NoControl;
-            this.btnOK.Location = new System.Drawing.Point(0x71, 0xf1);
+            this.btnOK.Location = new System.Drawing.Point(113, 241);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(0x4b, 0x17);
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 15;
             this.btnOK.Text = "OK";
             this.btnOK.Click += new EventHandler(this.OKClick);
@@ -129,45 +129,45 @@ namespace Quest.ServerDiscovery.UI
             this.helpTopicProvider.SetHelpFile(this.btnCancel, "");
             this.helpTopicProvider.SetHelpTopic(this.btnCancel, "");
             this.btnCancel.ImeMode = ImeMode.NoControl;
-            this.btnCancel.Location = new System.Drawing.Point(0xc4, 0xf1);
+            this.btnCancel.Location = new System.Drawing.Point(196, 241);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(0x4b, 0x17);
-            this.btnCancel.TabIndex = 0x10;
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 16;
             this.btnCancel.Text = "Cancel";
             this.helpTopicProvider.SetHelpFile(this.m_lblAddrEnd, "");
             this.helpTopicProvider.SetHelpTopic(this.m_lblAddrEnd, "");
             this.m_lblAddrEnd.ImeMode = ImeMode.NoControl;
             this.m_lblAddrEnd.Location = new System.Drawing.Point(50, 120);
             this.m_lblAddrEnd.Name = "m_lblAddrEnd";
-            this.m_lblAddrEnd.Size = new System.Drawing.Size(0x16, 13);
+            this.m_lblAddrEnd.Size = new System.Drawing.Size(22, 13);
             this.m_lblAddrEnd.TabIndex = 6;
             this.m_lblAddrEnd.Text = "&End:";
             this.helpTopicProvider.SetHelpFile(this.EndPort, "");
             this.helpTopicProvider.SetHelpTopic(this.EndPort, "");
             this.EndPort.ImeMode = ImeMode.NoControl;
-            this.EndPort.Location = new System.Drawing.Point(13, 0xc5);
+            this.EndPort.Location = new System.Drawing.Point(13, 197);
             this.EndPort.Name = "EndPort";
             this.EndPort.Properties.AutoWidth = true;
             this.EndPort.Properties.Caption = "Port range:";
             this.EndPort.Properties.CheckStyle = CheckStyles.Radio;
             this.EndPort.Properties.RadioGroupIndex = 1;
-            this.EndPort.Size = new System.Drawing.Size(0x4e, 0x13);
+            this.EndPort.Size = new System.Drawing.Size(78, 19);
             this.EndPort.TabIndex = 11;
             this.EndPort.TabStop = false;
             this.EndPort.CheckedChanged += new EventHandler(this.EndPort_CheckedChanged);
             this.helpTopicProvider.SetHelpFile(this.m_lblAddr, "");
             this.helpTopicProvider.SetHelpTopic(this.m_lblAddr, "");
             this.m_lblAddr.ImeMode = ImeMode.NoControl;
-            this.m_lblAddr.Location = new System.Drawing.Point(50, 0x23);
+            this.m_lblAddr.Location = new System.Drawing.Point(50, 35);
             this.m_lblAddr.Name = "m_lblAddr";
-            this.m_lblAddr.Size = new System.Drawing.Size(0x37, 13);
+            this.m_lblAddr.Size = new System.Drawing.Size(55, 13);
             this.m_lblAddr.TabIndex = 1;
             this.m_lblAddr.Text = "&IP address:";
             this.label2.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.helpTopicProvider.SetHelpFile(this.label2, "");
             this.helpTopicProvider.SetHelpTopic(this.label2, "");
             this.label2.ImeMode = ImeMode.NoControl;
-            this.label2.Location = new System.Drawing.Point(0xbf, 200);
+            this.label2.Location = new System.Drawing.Point(191, 200);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(4, 13);
             this.label2.TabIndex = 9;
@@ -175,33 +175,33 @@ namespace Quest.ServerDiscovery.UI
             this.txtEndPort.EditValue = 0M;
             this.helpTopicProvider.SetHelpFile(this.txtEndPort, "");
             this.helpTopicProvider.SetHelpTopic(this.txtEndPort, "");
-            this.txtEndPort.Location = new System.Drawing.Point(0xd1, 0xc4);
+            this.txtEndPort.Location = new System.Drawing.Point(209, 196);
             this.txtEndPort.Name = "txtEndPort";
             this.txtEndPort.Properties.IsFloatValue = false;
             this.txtEndPort.Properties.Mask.EditMask = @"\d+";
             this.txtEndPort.Properties.Mask.MaskType = MaskType.RegEx;
             this.txtEndPort.Properties.MaxValue = 10000000M;
             this.txtEndPort.RightToLeft = RightToLeft.No;
-            this.txtEndPort.Size = new System.Drawing.Size(0x3d, 20);
+            this.txtEndPort.Size = new System.Drawing.Size(61, 20);
             this.txtEndPort.TabIndex = 12;
             this.txtStartPort.EditValue = 0M;
             this.helpTopicProvider.SetHelpFile(this.txtStartPort, "");
             this.helpTopicProvider.SetHelpTopic(this.txtStartPort, "");
-            this.txtStartPort.Location = new System.Drawing.Point(0x73, 0xc4);
+            this.txtStartPort.Location = new System.Drawing.Point(115, 196);
             this.txtStartPort.Name = "txtStartPort";
             this.txtStartPort.Properties.IsFloatValue = false;
             this.txtStartPort.Properties.Mask.EditMask = @"\d+";
             this.txtStartPort.Properties.Mask.MaskType = MaskType.RegEx;
             this.txtStartPort.Properties.MaxValue = 10000000M;
             this.txtStartPort.RightToLeft = RightToLeft.No;
-            this.txtStartPort.Size = new System.Drawing.Size(0x3d, 20);
+            this.txtStartPort.Size = new System.Drawing.Size(61, 20);
             this.txtStartPort.TabIndex = 10;
             this.helpTopicProvider.SetHelpFile(this.m_lblAddrBeg, "");
             this.helpTopicProvider.SetHelpTopic(this.m_lblAddrBeg, "");
             this.m_lblAddrBeg.ImeMode = ImeMode.NoControl;
-            this.m_lblAddrBeg.Location = new System.Drawing.Point(50, 0x5e);
+            this.m_lblAddrBeg.Location = new System.Drawing.Point(50, 94);
             this.m_lblAddrBeg.Name = "m_lblAddrBeg";
-            this.m_lblAddrBeg.Size = new System.Drawing.Size(0x1c, 13);
+            this.m_lblAddrBeg.Size = new System.Drawing.Size(28, 13);
             this.m_lblAddrBeg.TabIndex = 4;
             this.m_lblAddrBeg.Text = "S&tart:";
             this.label1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -209,20 +209,20 @@ namespace Quest.ServerDiscovery.UI
             this.helpTopicProvider.SetHelpFile(this.label1, "");
             this.helpTopicProvider.SetHelpTopic(this.label1, "");
             this.label1.LineVisible = true;
-            this.label1.Location = new System.Drawing.Point(9, 0x9b);
+            this.label1.Location = new System.Drawing.Point(9, 155);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(0x106, 3);
+            this.label1.Size = new System.Drawing.Size(262, 3);
             this.label1.TabIndex = 8;
             this.helpTopicProvider.SetHelpFile(this.m_chkRange, "");
             this.helpTopicProvider.SetHelpTopic(this.m_chkRange, "");
             this.m_chkRange.ImeMode = ImeMode.NoControl;
-            this.m_chkRange.Location = new System.Drawing.Point(13, 0x45);
+            this.m_chkRange.Location = new System.Drawing.Point(13, 69);
             this.m_chkRange.Name = "m_chkRange";
             this.m_chkRange.Properties.AutoWidth = true;
             this.m_chkRange.Properties.Caption = "IP &range";
             this.m_chkRange.Properties.CheckStyle = CheckStyles.Radio;
             this.m_chkRange.Properties.RadioGroupIndex = 0;
-            this.m_chkRange.Size = new System.Drawing.Size(0x40, 0x13);
+            this.m_chkRange.Size = new System.Drawing.Size(64, 19);
             this.m_chkRange.TabIndex = 3;
             this.m_chkRange.TabStop = false;
             this.helpTopicProvider.SetHelpFile(this.m_chkSingle, "");
@@ -234,53 +234,53 @@ namespace Quest.ServerDiscovery.UI
             this.m_chkSingle.Properties.Caption = "&Single IP";
             this.m_chkSingle.Properties.CheckStyle = CheckStyles.Radio;
             this.m_chkSingle.Properties.RadioGroupIndex = 0;
-            this.m_chkSingle.Size = new System.Drawing.Size(0x40, 0x13);
+            this.m_chkSingle.Size = new System.Drawing.Size(64, 19);
             this.m_chkSingle.TabIndex = 0;
             this.m_chkSingle.TabStop = false;
             this.m_chkSingle.CheckedChanged += new EventHandler(this.m_chkSingle_CheckedChanged);
             this.txtSinglePort.EditValue = 0M;
             this.helpTopicProvider.SetHelpFile(this.txtSinglePort, "");
             this.helpTopicProvider.SetHelpTopic(this.txtSinglePort, "");
-            this.txtSinglePort.Location = new System.Drawing.Point(0x73, 0xa7);
+            this.txtSinglePort.Location = new System.Drawing.Point(115, 167);
             this.txtSinglePort.Name = "txtSinglePort";
             this.txtSinglePort.Properties.IsFloatValue = false;
             this.txtSinglePort.Properties.Mask.EditMask = @"\d+";
             this.txtSinglePort.Properties.Mask.MaskType = MaskType.RegEx;
             this.txtSinglePort.Properties.MaxValue = 10000000M;
             this.txtSinglePort.RightToLeft = RightToLeft.No;
-            this.txtSinglePort.Size = new System.Drawing.Size(0x3d, 20);
-            this.txtSinglePort.TabIndex = 0x11;
+            this.txtSinglePort.Size = new System.Drawing.Size(61, 20);
+            this.txtSinglePort.TabIndex = 17;
             this.m_boxAddrEnd.AutoSize = true;
             this.helpTopicProvider.SetHelpFile(this.m_boxAddrEnd, "");
             this.helpTopicProvider.SetHelpTopic(this.m_boxAddrEnd, "");
             this.m_boxAddrEnd.InnerDock = DockStyle.None;
             this.m_boxAddrEnd.IPString = "...";
-            this.m_boxAddrEnd.Location = new System.Drawing.Point(0x73, 0x75);
+            this.m_boxAddrEnd.Location = new System.Drawing.Point(115, 117);
             this.m_boxAddrEnd.Name = "m_boxAddrEnd";
             this.m_boxAddrEnd.ShowMessageIfInvalid = true;
-            this.m_boxAddrEnd.Size = new System.Drawing.Size(0x9b, 20);
+            this.m_boxAddrEnd.Size = new System.Drawing.Size(155, 20);
             this.m_boxAddrEnd.TabIndex = 7;
             this.m_boxAddr.AutoSize = true;
             this.helpTopicProvider.SetHelpFile(this.m_boxAddr, "");
             this.helpTopicProvider.SetHelpTopic(this.m_boxAddr, "");
             this.m_boxAddr.InnerDock = DockStyle.None;
             this.m_boxAddr.IPString = "...";
-            this.m_boxAddr.Location = new System.Drawing.Point(0x73, 0x23);
+            this.m_boxAddr.Location = new System.Drawing.Point(115, 35);
             this.m_boxAddr.Name = "m_boxAddr";
             this.m_boxAddr.ShowMessageIfInvalid = true;
-            this.m_boxAddr.Size = new System.Drawing.Size(0x9b, 20);
+            this.m_boxAddr.Size = new System.Drawing.Size(155, 20);
             this.m_boxAddr.TabIndex = 2;
             this.m_boxAddrBeg.AutoSize = true;
             this.helpTopicProvider.SetHelpFile(this.m_boxAddrBeg, "");
             this.helpTopicProvider.SetHelpTopic(this.m_boxAddrBeg, "");
             this.m_boxAddrBeg.InnerDock = DockStyle.None;
             this.m_boxAddrBeg.IPString = "...";
-            this.m_boxAddrBeg.Location = new System.Drawing.Point(0x73, 0x5c);
+            this.m_boxAddrBeg.Location = new System.Drawing.Point(115, 92);
             this.m_boxAddrBeg.Name = "m_boxAddrBeg";
             this.m_boxAddrBeg.ShowMessageIfInvalid = true;
-            this.m_boxAddrBeg.Size = new System.Drawing.Size(0x9b, 20);
+            this.m_boxAddrBeg.Size = new System.Drawing.Size(155, 20);
             this.m_boxAddrBeg.TabIndex = 5;
-            base.ClientSize = new System.Drawing.Size(0x116, 0x112);
+            base.ClientSize = new System.Drawing.Size(278, 274);
             base.Controls.Add(this.txtSinglePort);
             base.Controls.Add(this.dnLine);
             base.Controls.Add(this.NoEndPort);
@@ -334,14 +334,14 @@ namespace Quest.ServerDiscovery.UI
 
         protected void OKClick(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool valid = true;
             if (this.m_chkSingle.Checked)
             {
                 if (!this.m_boxAddr.IsValid)
                 {
                     MessageBox.Show(this, Resources.InvalidIPAddress, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.m_boxAddr.Focus();
-                    flag = false;
+                    valid = false;
                 }
             }
             else
@@ -350,7 +350,7 @@ namespace Quest.ServerDiscovery.UI
                 {
                     MessageBox.Show(this, Resources.InvalidIPAddress, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.m_boxAddrBeg.Focus();
-                    flag = false;
+                    valid = false;
                 }
                 // Both ends are checked without stopping at the first failure, so two messages can
                 // appear and focus ends on the End box.
@@ -358,10 +358,10 @@ namespace Quest.ServerDiscovery.UI
                 {
                     MessageBox.Show(this, Resources.InvalidIPAddress, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.m_boxAddrEnd.Focus();
-                    flag = false;
+                    valid = false;
                 }
             }
-            if (flag)
+            if (valid)
             {
                 this.m_addressRange.UseSingleAddress = this.m_chkSingle.Checked;
                 if (this.m_addressRange.UseSingleAddress)
@@ -370,13 +370,13 @@ namespace Quest.ServerDiscovery.UI
                 }
                 else
                 {
-                    string addr = this.m_boxAddrBeg.IPString;
-                    string str2 = this.m_boxAddrEnd.IPString;
+                    string startAddress = this.m_boxAddrBeg.IPString;
+                    string endAddress = this.m_boxAddrEnd.IPString;
                     // Range ends are put in order before storing, so StartAddress is never after
                     // EndAddress when the user typed them reversed.
-                    AddressRange.SwapIPRange(ref addr, ref str2);
-                    this.m_addressRange.StartAddress = addr;
-                    this.m_addressRange.EndAddress = str2;
+                    AddressRange.SwapIPRange(ref startAddress, ref endAddress);
+                    this.m_addressRange.StartAddress = startAddress;
+                    this.m_addressRange.EndAddress = endAddress;
                 }
                 // Ports are stored with the addresses, only once they are valid, so a cancel after
                 // a failed OK leaves the range as it was.
@@ -394,7 +394,7 @@ namespace Quest.ServerDiscovery.UI
             }
             // None cancels the close that btnOK's DialogResult.OK would otherwise cause, leaving
             // the user on the focused invalid box.
-            base.DialogResult = flag ? DialogResult.OK : DialogResult.None;
+            base.DialogResult = valid ? DialogResult.OK : DialogResult.None;
         }
 
         /// <summary>
@@ -450,22 +450,22 @@ namespace Quest.ServerDiscovery.UI
                 this.m_lockSync = true;
                 try
                 {
-                    string[] array = src.IPString.Split(new char[] { '.' });
-                    string[] textArray2 = dst.IPString.Split(new char[] { '.' });
-                    bool flag = false;
+                    string[] srcParts = src.IPString.Split(new char[] { '.' });
+                    string[] dstParts = dst.IPString.Split(new char[] { '.' });
+                    bool changed = false;
                     for (int i = 0; i < 2; i++)
                     {
-                        if (array[i] != textArray2[i])
+                        if (srcParts[i] != dstParts[i])
                         {
-                            flag = true;
-                            textArray2[i] = array[i];
+                            changed = true;
+                            dstParts[i] = srcParts[i];
                         }
                     }
                     // Writing only when an octet changed avoids raising TextChanged on dst for no
                     // reason.
-                    if (flag)
+                    if (changed)
                     {
-                        dst.IPString = textArray2[0] + '.' + textArray2[1] + '.' + textArray2[2] + '.' + textArray2[3];
+                        dst.IPString = dstParts[0] + '.' + dstParts[1] + '.' + dstParts[2] + '.' + dstParts[3];
                     }
                 }
                 finally
