@@ -21,18 +21,16 @@ namespace Quest.ServerDiscovery.UI
             {
                 // Empty parts are kept, so this can return "10..0.1". Use Text or IsValid when a
                 // complete address is required.
-                var sb = m_txt1.Text.Trim() + "." + m_txt2.Text.Trim() + "." + this.m_txt3.Text.Trim() + "." + this.m_txt4.Text.Trim();
-                return sb;
+                return m_txt1.Text.Trim() + "." + m_txt2.Text.Trim() + "." + this.m_txt3.Text.Trim() + "." + this.m_txt4.Text.Trim();
             }
             set
             {
-                string temp = value;
                 char[] splitChars = ".".ToCharArray();
                 // With a count of 4, extra dots stay in the last token: "1.2.3.4.5" gives "4.5",
                 // which fails to convert and leaves the fourth box empty. Missing tokens, blank
                 // tokens, non-numbers and values outside 0 to 255 also leave their box empty. The
                 // value must not be null.
-                string[] tokens = temp.Split(splitChars, 4);
+                string[] tokens = value.Split(splitChars, 4);
                 for (int i = 0; i < 4; i++)
                 {
                     ((TextEdit)m_texts[i]).Text = string.Empty;
@@ -320,7 +318,7 @@ namespace Quest.ServerDiscovery.UI
             {
                 if(this.m_showMessageIfInvalid)
                 {
-                    var msg = 0 + " is not a valid entry. Please specify a value between 0 and 255.";
+                    var msg = "0 is not a valid entry. Please specify a value between 0 and 255.";
                     MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ((TextEdit)sender).Text = "0";
                     ((TextEdit)sender).SelectAll();
