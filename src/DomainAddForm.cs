@@ -69,7 +69,7 @@ namespace Quest.ServerDiscovery.UI
             this.m_domainName.Name = "m_domainName";
             this.m_domainName.Size = new System.Drawing.Size(166, 20);
             this.m_domainName.TabIndex = 2;
-            this.m_domainName.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.m_domainName.TextChanged += new System.EventHandler(this.m_domainName_TextChanged);
             // 
             // m_btnOk
             // 
@@ -140,8 +140,7 @@ namespace Quest.ServerDiscovery.UI
         {
             // Only here is surrounding whitespace trimmed. A name of only spaces still enables OK,
             // and it reaches ParseString as an empty string.
-            DomainSupportName name = DomainSupportName.ParseString(this.m_domainName.Text.Trim());
-            return name;
+            return DomainSupportName.ParseString(this.m_domainName.Text.Trim());
         }
 
         #endregion
@@ -153,7 +152,7 @@ namespace Quest.ServerDiscovery.UI
         /// </summary>
         /// <param name="sender">Not used.</param>
         /// <param name="e">Not used.</param>
-        private void textBox1_TextChanged(object sender, System.EventArgs e)
+        private void m_domainName_TextChanged(object sender, System.EventArgs e)
         {
             // The untrimmed text is tested, so any character, including a space, enables OK.
             this.m_btnOk.Enabled =  this.m_domainName.Text != string.Empty;

@@ -110,7 +110,7 @@ namespace Quest.ServerDiscovery.UI
 			this.m_importMenuItem.Name = "m_importMenuItem";
 			this.m_importMenuItem.Size = new System.Drawing.Size(174, 22);
 			this.m_importMenuItem.Text = "Add From Text &File...";
-			this.m_importMenuItem.Click += new System.EventHandler(this.addFromTextFileToolStripMenuItem_Click);
+			this.m_importMenuItem.Click += new System.EventHandler(this.m_importMenuItem_Click);
 			// 
 			// m_exportMenuItem
 			// 
@@ -319,19 +319,18 @@ namespace Quest.ServerDiscovery.UI
 			DomainAddForm dlg = new DomainAddForm();
 			if( dlg.ShowDialog() == DialogResult.OK )
 			{
-				// Despite its name, exist stays true only when the domain is not in the list yet,
-				// and then it is added.
-				bool exist = true;
+				// isNew stays true only when the domain is not in the list yet, and then it is added.
+				bool isNew = true;
 				DomainSupportName domain = dlg.GetDomain();
 
 				foreach( Item item in m_listDomainsControl.Items )
 				{
 					if( item.Value is DomainSupportName && domain.Equals( item.Value ) )
 					{
-						exist = false;
+						isNew = false;
 					}
 				}
-				if( exist )
+				if( isNew )
 				{
 					m_listDomainsControl.AddItem( new Item() { Value = domain, Checked = true } );
 					bool addDomain = true;
@@ -419,7 +418,7 @@ namespace Quest.ServerDiscovery.UI
 			}
 		}
 
-		private void addFromTextFileToolStripMenuItem_Click( object sender, EventArgs e )
+		private void m_importMenuItem_Click( object sender, EventArgs e )
 		{
 			using( OpenFileDialog dlg = new OpenFileDialog() )
 			{
