@@ -193,7 +193,7 @@ namespace Quest.ServerDiscovery.UI
         drawCountItem(ImageResources.srv_missing, disco.InstanceCountMissed, missing, e, ref x, y);
         // Unchanged is shown bold when anything changed or went missing. New servers alone leave
         // it greyed.
-        bool unchanged = changed || missing ? true : false;
+        bool unchanged = changed || missing;
         drawCountItem(ImageResources.srv_unchanged, disco.InstanceCountUnchanged, unchanged, e, ref x, y);
       }
 
@@ -431,7 +431,7 @@ namespace Quest.ServerDiscovery.UI
 
 	  private void panelLegend_Paint(object sender, PaintEventArgs e)
 	  {
-      var font = (Font)panelLegend.Appearance.Font;
+      var font = panelLegend.Appearance.Font;
       // While disabled, the legend text is drawn at half alpha (127) to match the greyed icons.
       var color = panelLegend.Enabled ? panelLegend.ForeColor : Color.FromArgb(127, panelLegend.ForeColor);
       var textBrush = new SolidBrush(color);

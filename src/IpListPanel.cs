@@ -144,25 +144,25 @@ namespace Quest.ServerDiscovery.UI
         /// <param name="e">Not used.</param>
         private void m_btnNewIPRange_Click(object sender, EventArgs e)
         {
-            AddressAddForm AAF = new AddressAddForm();
-            AddressRange Range = new AddressRange();
+            AddressAddForm form = new AddressAddForm();
+            AddressRange range = new AddressRange();
             // The range is prepared before it is given to the form.
-            Range.DoAfterCreate();
-            AAF.Range = Range;
+            range.DoAfterCreate();
+            form.Range = range;
 
             //Show the Address Add Form
-            if (AAF.ShowDialog() == DialogResult.OK)
+            if (form.ShowDialog() == DialogResult.OK)
             {
                 // A range RangeList already contains is not added again. The list still scrolls to
                 // the current selection.
-                if (!RangeList.Contains(Range))
+                if (!RangeList.Contains(range))
                 {
-                    RangeList.Add(Range);
+                    RangeList.Add(range);
                     if (m_listIPControl.SelectedIndex < 0)
                     {
                         m_listIPControl.SelectedIndex = 0;
                     }
-                    updateBinding(Range);
+                    updateBinding(range);
                     invalidateButtons();
                 }
                 // Make the selected item visible.
@@ -210,10 +210,10 @@ namespace Quest.ServerDiscovery.UI
             // Nothing is edited while no row is selected. Only the first selected range is edited.
             if (m_listIPControl.SelectedItems.Count == 0)
                 return;
-            AddressAddForm AAF = new AddressAddForm();
+            AddressAddForm form = new AddressAddForm();
             Item item = m_listIPControl.SelectedItems[0];
-            AAF.Range = item.Value as AddressRange;
-            if (AAF.ShowDialog() == DialogResult.OK)
+            form.Range = item.Value as AddressRange;
+            if (form.ShowDialog() == DialogResult.OK)
             {
                 // On OK the rows are rebuilt from RangeList so they show the range given to the
                 // form.

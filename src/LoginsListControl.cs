@@ -179,12 +179,11 @@ namespace Quest.ServerDiscovery.UI
         }
         private void move(bool up)
         {
-            CheckedListBoxItem item = null;
             int index = loginsList.SelectedIndex;
             // The move removes the item and then inserts it one place over. For example, moving
             // index 2 up gives index 1. It relies on updateControls having disabled the button at
             // the list edge.
-            item = (CheckedListBoxItem)loginsList.Items[index];
+            CheckedListBoxItem item = loginsList.Items[index];
             loginsList.Items.RemoveAt(index);
             index += up ? -1 : +1;
             loginsList.Items.Insert(index, item);

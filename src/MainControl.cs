@@ -1160,9 +1160,9 @@ namespace Quest.ServerDiscovery.UI
         /// A true result marks the document as changed so closing it will ask to save, and redraws
         /// the vulnerability icons.
         /// </summary>
-        private void checkControl_Close(bool obj)
+        private void checkControl_Close(bool changed)
         {
-            if (obj)
+            if (changed)
             {
                 m_currentDocument.Changed = true;
                 m_gridView.RefreshData();
