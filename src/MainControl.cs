@@ -1446,7 +1446,7 @@ namespace Quest.ServerDiscovery.UI
 
             // Group rows and other non-data rows have no SqlServerInfo behind them, so the cast
             // below would fail for them.
-            if (!m_gridView.IsDataRow(e.ListSourceRowIndex))
+            if (!(e.Row is SqlServerInfo))
                 return;
 
             SqlServerInfo row = (SqlServerInfo)e.Row;

@@ -98,8 +98,8 @@ namespace Quest.ServerDiscovery.Tests
         {
             using (SqlServerStandIn first = Server())
             using (Server("127.0.0.2", first.Port, first.BrowserPort))
-            using (Server("127.0.0.10", first.Port, first.BrowserPort))
             {
+                var tenth = new SqlServerStandIn(System.Net.IPAddress.Parse("127.0.0.10"), first.Port, first.BrowserPort, "HOST10", "INST1", "14.0.3000.16", "RTM", "Developer Edition");
                 MainControl main = Ui.Window(first, "127.0.0.1-127.0.0.10:" + first.Port);
                 var view = Ui.Get<GridView>(main, "m_gridView");
                 view.ToggleSort(Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(main, "m_colIPAddress"));
@@ -115,6 +115,20 @@ namespace Quest.ServerDiscovery.Tests
 
                 Ui.Get<DevExpress.XtraBars.BarCheckItem>(main, "barBtnShowNew").Checked = false;
                 Assert.Empty(Rows(main));
+
+                // Rediscovered without HOST10, which is listed last as Missing with its own build: a
+                // filtered and a found row show that, not the values of the rows shown before.
+                tenth.Dispose();
+                Ui.Click(main, "barBtnRefresh");
+                Ui.Until(() => Rows(main).Count == 3);
+                var build = Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(main, "m_colVersion");
+                for (int row = 0; row < 3; row++) view.GetRowCellDisplayText(row, build);
+                Ui.Get<DevExpress.XtraBars.BarCheckItem>(main, "barBtnShowUnchanged").Checked = false;
+                Assert.Equal("14.0.3000.16", view.GetRowCellDisplayText(0, build));
+                Ui.Get<DevExpress.XtraBars.BarCheckItem>(main, "barBtnShowUnchanged").Checked = true;
+                Ui.Get<DevExpress.XtraBars.BarCheckItem>(main, "barBtnShowNew").Checked = true;
+                view.FindFilterText = "HOST10";
+                Assert.Equal("14.0.3000.16", view.GetRowCellDisplayText(0, build));
                 main.FindForm().Dispose();
             }
         }

@@ -97,6 +97,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             IList list = source as IList;
             if (list == null && source is IEnumerable) list = ((IEnumerable)source).Cast<object>().ToList();
             m_source = list ?? new object[0];
+            m_unbound.Clear();
             m_selected.Clear();
             int prev = m_focused;
             m_focused = GridControl.InvalidRowHandle;
