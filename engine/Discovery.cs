@@ -312,7 +312,8 @@ namespace Quest.ServerDiscovery.Engine
                 same.AddMethod(method);
             if (same.FullName.IndexOf('\\') < 0 && server.FullName.IndexOf('\\') >= 0)
                 same.FullName = server.FullName;
-            if (same.GeneralInformation.ProductVersion.Major == 0)
+            // The version, service pack and edition a login read are kept over a browser's version.
+            if (same.GeneralInformation.ProductVersion.Major == 0 || server.GeneralInformation.ProductEdition.Length > 0)
                 same.GeneralInformation = server.GeneralInformation;
             if (string.IsNullOrEmpty(same.Domain))
                 same.Domain = server.Domain;

@@ -167,6 +167,17 @@ namespace Quest.ServerDiscovery.Tests
                 Assert.Equal(new Version(13, 0, 5026, 0), found.GeneralInformation.ProductVersion);
                 Assert.Equal("SP2", found.GeneralInformation.ProductServicePack);
                 Assert.Equal("Standard Edition", found.GeneralInformation.ProductEdition);
+
+                // Found first by the domain search, with its version but no edition, it keeps what the login read.
+                string domains = Path.GetTempFileName();
+                File.WriteAllText(domains, "LOOPDOMAIN: 127.0.0.1");
+                ServerInfo.DomainBrowser = new FileDomainBrowser(domains);
+                DiscoveryOptions.Instance.BrowserPort = server.BrowserPort;
+                disco.EnableDomainDiscovery = true;
+                disco.DomainsToSearch.Add(new DomainSupportName("LOOPDOMAIN"));
+                Assert.True(disco.Discover());
+                ServerInfo.DomainBrowser = null;
+                Assert.Equal("Standard Edition", disco.FoundInstances.Find("LOOPHOST\\INST1").GeneralInformation.ProductEdition);
             }
         }
     }
